@@ -1,4 +1,3 @@
-using CCWin;
 using CCWin.SkinClass;
 using CCWin.SkinControl;
 using NanoradarLib;
@@ -7,7 +6,6 @@ using NPlot.Windows;
 using NsrRadarSdk;
 using TaltaVel.Interface;
 using TaltaVel.Tools;
-using TaltaVel.Tools.Xls;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -487,7 +485,7 @@ namespace TaltaVel
         /// <summary>
         /// 雷达目标更新事件 (TCP OR UDP)
         /// </summary>
-        private void UdpRadar_TargetDetect(NsrRadar radar, NsrTypes.RVS_Target_List List_Target)
+        private void UdpRadar_TargetDetect(NsrRadar radar, NsrRadarSdk.NsrTypes.RVS_Target_List List_Target)
         {
             try
             {
@@ -651,6 +649,14 @@ namespace TaltaVel
                 Thread.Sleep(1);
                 RadarEntrustmentListerFun();
             }
+        }
+
+        /// <summary>
+        /// Takes the CAN frames waiting in the adapter and hands each to RadarPktParse.
+        /// Declared only so far: the CAN issue fills it.
+        /// </summary>
+        private void RadarEntrustmentListerFun()
+        {
         }
 
         /// <summary>

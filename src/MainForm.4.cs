@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
-using CCWin;
 using NanoradarLib;
 using System.Linq;
 using NPlot;
@@ -277,9 +276,10 @@ namespace TaltaVel
             {
                 // The cursor is set back to Default only in the catch.
                 this.Cursor = Cursors.Arrow;
-                BlindSpotForm blindSpotForm = new BlindSpotForm()
+                Interface.RadarBlindForm blindSpotForm = new Interface.RadarBlindForm()
                 {
-                    comStr = this.cb_SerialNum.Text,
+                    typeStr = "COM",
+                    com = this.cb_SerialNum.Text,
                     baud = this.cb_Bate.Text
                 };
                 blindSpotForm.ShowDialog();

@@ -1,6 +1,4 @@
 #region
-using CameraPreview;
-using CCWin;
 using NanoradarLib;
 using NPlot;
 using TaltaVel.Properties;
@@ -23,7 +21,7 @@ namespace TaltaVel
     {
         #region 定义变量
         //录像视频句柄
-        private DataInput str_HiImput;
+        private CameraPreview.DataInput str_HiImput;
 
         //视频句柄
         private static int str_RealHandle;
@@ -437,7 +435,7 @@ namespace TaltaVel
                 UserInfo.GetInstance().Rcs = bool.Parse(ConfigXML.GetKeyString("S_TYPE", "true")) ? "Checked" : "UnChecked";
 
                 //是否选中Target数据
-                PubClass.b_Target_ID = bool.Parse(ConfigXML.GetKeyString("S_ANGLE", "true")) ? "Checked" : "UnChecked";
+                PubClass.b_Target_ID = bool.Parse(ConfigXML.GetKeyString("S_ID", "true")) ? "Checked" : "UnChecked";
                 // Each flag is kept as the string "Checked" or "UnChecked" rather than a bool.
                 PubClass.b_Target_SNR = bool.Parse(ConfigXML.GetKeyString("S_SNR", "true")) ? "Checked" : "UnChecked";
                 UserInfo.GetInstance().TarteData = bool.Parse(ConfigXML.GetKeyString("TargetData", "true")) ? "Checked" : "UnChecked";

@@ -1,4 +1,3 @@
-using CCWin;
 using NanoradarLib;
 using NsrRadarSdk;
 using System;

@@ -16,7 +16,6 @@ using System.Text.RegularExpressions;
 using System.Diagnostics;
 
 using NsrRadarSdk;
-using NetSDKCS;
 using System.Threading;
 
 using NPlot;

@@ -113,7 +113,7 @@ namespace TaltaVel
         /// <summary>
         /// 雷达回调
         /// </summary>
-        private void RadarBroadcast(NsrRadar radar, ref NsrTypes.RVS_PARAM_BROADCAST info)
+        private void RadarBroadcast(NsrRadar radar, ref NsrRadarSdk.NsrTypes.RVS_PARAM_BROADCAST info)
         {
             try
             {

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Security.Cryptography;
-using NorvitoLib;
+using NanoradarLib;
 
 namespace TaltaVel
 {

@@ -1,4 +1,3 @@
-using CCWin;
 using CCWin.SkinControl;
 using NanoradarLib;
 using System;

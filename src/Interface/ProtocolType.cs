@@ -33,7 +33,7 @@ namespace TaltaVel.Interface
         [Description("Norvito V1(CAN)")]
         Norvito_V1_CAN = 16, //Norvito V1协议
 
-        [Description("Norvito V1(CAN)")]
+        [Description("Norvito V2(CAN)")]
         Norvito_V2_CAN = 17, //Norvito V2协议
 
         [Description("Dronecan(CAN)")]

@@ -1,4 +1,3 @@
-using CCWin;
 using NanoradarLib;
 using TaltaVel.Tools;
 using System;

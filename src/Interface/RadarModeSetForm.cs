@@ -5,7 +5,6 @@ using System.Threading;
 using System.Windows.Forms;
 using NanoradarLib;
 using TaltaVel.Model;
-using NSRBaseCS;
 using NanoradarLib;
 using System.Reflection;
 using System.Resources;

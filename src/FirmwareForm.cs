@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+namespace TaltaVel
+{
+    // Declared only so far: its own issue writes this dialog.
+    public class FirmwareForm : Form
+    {
+        public string radarTypeString;
+    }
+}
