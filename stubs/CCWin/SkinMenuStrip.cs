@@ -11,6 +11,8 @@ namespace CCWin.SkinControl
         public SkinMenuStrip()
         {
             Renderer = new SkinRenderer(this);
+            // Keeps the designer's bounds: Mono grows an auto-sized strip from its right edge.
+            AutoSize = false;
         }
 
         public Color Arrow { get; set; }
