@@ -12,6 +12,12 @@ namespace TaltaVel.Tests
     {
         private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
+        static Ui()
+        {
+            // What Program.Main does first, before any form is created.
+            TaltaVel.Tools.ConfigImpl.loadConfig();
+        }
+
         /// <summary>Runs action; each form it opens (dialog or message box) is handed to handle once, while it is up.</summary>
         public static void Run(Action action, Action<Form> handle)
         {

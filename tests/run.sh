@@ -3,7 +3,7 @@
 # "N passed, N failed". Exits non-zero on any failure or crash.
 set -u
 cd "$(dirname "$0")"
-if ! dotnet build -c Release -nologo -v q TaltaVel.Tests.csproj; then
+if ! dotnet build -c Release -nologo -v q -clp:ErrorsOnly TaltaVel.Tests.csproj; then
   echo "0 passed, 1 failed"; exit 1
 fi
 rm -f results.xml
