@@ -1,8 +1,11 @@
 // Stand-in for the NPlot charting library (outside code that can't be had here).
-// Declared only so far: the chart issue makes PlotSurface2D draw what is added.
+// PlotSurface2D draws what is added, in the order added, with GDI+ in OnPaint.
+using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Linq;
 
 namespace NPlot
 {
@@ -12,10 +15,22 @@ namespace NPlot
 
     public class LinePlot : IDrawable
     {
-        public Color Color { get; set; }
+        public Color Color
+        {
+            get { return Pen.Color; }
+            set { Pen.Color = value; }
+        }
         public object AbscissaData { get; set; }
         public object OrdinateData { get; set; }
         public Pen Pen { get; set; } = new Pen(Color.Black);
+
+        // The plot's points in world units (double[] and decimal[] data alike).
+        internal PointF[] Points(Func<double, double, PointF> map)
+        {
+            double[] x = ((IEnumerable)AbscissaData).Cast<object>().Select(Convert.ToDouble).ToArray();
+            double[] y = ((IEnumerable)OrdinateData).Cast<object>().Select(Convert.ToDouble).ToArray();
+            return Enumerable.Range(0, Math.Min(x.Length, y.Length)).Select(i => map(x[i], y[i])).ToArray();
+        }
     }
 
     public class FilledRegion : IDrawable
@@ -58,6 +73,11 @@ namespace NPlot
         public object AbscissaData { get; set; }
         public object OrdinateData { get; set; }
         public Marker Marker { get; set; }
+
+        internal PointF[] Points(Func<double, double, PointF> map)
+        {
+            return new LinePlot { AbscissaData = AbscissaData, OrdinateData = OrdinateData }.Points(map);
+        }
     }
 
     public class LabelPointPlot : PointPlot
@@ -102,17 +122,139 @@ namespace NPlot.Windows
         public Axis YAxis1 { get; set; }
         public Axis YAxis2 { get; set; }
 
+        public PlotSurface2D()
+        {
+            DoubleBuffered = true;
+            ResizeRedraw = true;
+        }
+
         public void Clear()
         {
-            drawables.Clear();
+            lock (drawables) drawables.Clear();
         }
 
         public void Add(IDrawable p)
         {
-            drawables.Add(p);
+            lock (drawables) drawables.Add(p);
             // As in NPlot, the first plot added makes the axes that were set to null.
             if (XAxis1 == null) XAxis1 = new Axis();
             if (YAxis1 == null) YAxis1 = new Axis();
+        }
+
+        protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            Graphics g = e.Graphics;
+            // Room for the numbers left of the y axis and below the x axis.
+            Rectangle area = new Rectangle(50, 10, Width - 70, Height - 40);
+            if (XAxis1 == null || YAxis1 == null || area.Width <= 0 || area.Height <= 0
+                || XAxis1.WorldMax == XAxis1.WorldMin || YAxis1.WorldMax == YAxis1.WorldMin)
+            {
+                return;
+            }
+            Axis xa = XAxis1, ya = YAxis1;
+            Func<double, double, PointF> map = (x, y) => new PointF(
+                (float)(area.Left + (x - xa.WorldMin) / (xa.WorldMax - xa.WorldMin) * area.Width),
+                (float)(area.Bottom - (y - ya.WorldMin) / (ya.WorldMax - ya.WorldMin) * area.Height));
+            double xStep = Step(xa), yStep = Step(ya);
+            IDrawable[] items;
+            lock (drawables) items = drawables.ToArray();
+            g.SmoothingMode = SmoothingMode;
+            g.SetClip(area);
+            foreach (IDrawable item in items)
+            {
+                if (item is FilledRegion fr)
+                {
+                    g.FillPolygon(fr.Brush, fr.Line1.Points(map).Concat(fr.Line2.Points(map).Reverse()).ToArray());
+                }
+                else if (item is Grid grid)
+                {
+                    foreach (double x in Ticks(xa, xStep))
+                        g.DrawLine(grid.MajorGridPen, map(x, ya.WorldMin), map(x, ya.WorldMax));
+                    foreach (double y in Ticks(ya, yStep))
+                        g.DrawLine(grid.MajorGridPen, map(xa.WorldMin, y), map(xa.WorldMax, y));
+                }
+                else if (item is LinePlot line)
+                {
+                    PointF[] points = line.Points(map);
+                    if (points.Length > 1) g.DrawLines(line.Pen, points);
+                }
+                else if (item is PointPlot plot)
+                {
+                    PointF[] points = plot.Points(map);
+                    string[] texts = (plot as LabelPointPlot)?.TextData is IEnumerable t ? t.Cast<object>().Select(o => o?.ToString()).ToArray() : null;
+                    // Labels in the marker's colour: readable on the light area and on the dark surface.
+                    using (Brush brush = new SolidBrush(plot.Marker.Pen.Color))
+                    {
+                        for (int i = 0; i < points.Length; i++)
+                        {
+                            DrawMarker(g, plot.Marker, points[i]);
+                            if (texts != null && i < texts.Length && !string.IsNullOrEmpty(texts[i]))
+                                g.DrawString(texts[i], Font, brush, points[i].X + plot.Marker.Size, points[i].Y - Font.Height / 2f);
+                        }
+                    }
+                }
+            }
+            g.ResetClip();
+            DrawAxis(g, xa, xStep, map, true, area);
+            DrawAxis(g, ya, yStep, map, false, area);
+        }
+
+        private static void DrawMarker(Graphics g, Marker marker, PointF p)
+        {
+            float h = marker.Size / 2f;
+            if (marker.Type == Marker.MarkerType.Square)
+            {
+                g.DrawRectangle(marker.Pen, p.X - h, p.Y - h, marker.Size, marker.Size);
+            }
+            else
+            {
+                g.DrawPolygon(marker.Pen, new[] { new PointF(p.X, p.Y - h), new PointF(p.X + h, p.Y + h), new PointF(p.X - h, p.Y + h) });
+            }
+        }
+
+        // The axis line along the plot's bottom (x) or left (y) edge, a tick and a number at each step.
+        private void DrawAxis(Graphics g, Axis axis, double step, Func<double, double, PointF> map, bool isX, Rectangle area)
+        {
+            using (Pen pen = new Pen(axis.Color))
+            using (Brush brush = new SolidBrush(axis.Color))
+            {
+                g.DrawLine(pen, area.Left, area.Bottom, isX ? area.Right : area.Left, isX ? area.Bottom : area.Top);
+                foreach (double v in Ticks(axis, step))
+                {
+                    string text = v.ToString("0.##");
+                    SizeF size = g.MeasureString(text, Font);
+                    if (isX)
+                    {
+                        float x = map(v, 0).X;
+                        g.DrawLine(pen, x, area.Bottom, x, area.Bottom + 5);
+                        g.DrawString(text, Font, brush, x - size.Width / 2, area.Bottom + 6);
+                    }
+                    else
+                    {
+                        float y = map(0, v).Y;
+                        g.DrawLine(pen, area.Left - 5, y, area.Left, y);
+                        g.DrawString(text, Font, brush, area.Left - 6 - size.Width, y - size.Height / 2);
+                    }
+                }
+            }
+        }
+
+        // A step of 1, 2 or 5 times a power of ten giving about ten ticks over the axis.
+        private static double Step(Axis axis)
+        {
+            double raw = Math.Abs(axis.WorldMax - axis.WorldMin) / 10;
+            double power = Math.Pow(10, Math.Floor(Math.Log10(raw)));
+            return new[] { 1, 2, 5, 10 }.Select(m => m * power).First(s => s >= raw);
+        }
+
+        private static IEnumerable<double> Ticks(Axis axis, double step)
+        {
+            double min = Math.Min(axis.WorldMin, axis.WorldMax), max = Math.Max(axis.WorldMin, axis.WorldMax);
+            for (double v = Math.Ceiling(min / step) * step; v <= max + step * 1e-9; v += step)
+            {
+                yield return Math.Round(v / step) * step;
+            }
         }
     }
 }
