@@ -1,4 +1,5 @@
 // Stand-in for the network radar SDK (outside code that can't be had here): its data types.
+using System;
 using System.Drawing;
 
 namespace NsrRadarSdk.NsrTypes
@@ -20,10 +21,33 @@ namespace NsrRadarSdk.NsrTypes
         float Snr { get; }
     }
 
+    /// <summary>One target of a 09 frame: id u16, type u8, then x, y, distance, azimuth, snr as float32.</summary>
+    internal class RvsTarget : IRvs_Target
+    {
+        public uint Id { get; }
+        public uint Type { get; }
+        public float X { get; }
+        public float Y { get; }
+        public float Distance { get; }
+        public float AzimuthAngle { get; }
+        public float Snr { get; }
+
+        public RvsTarget(byte[] data, int at)
+        {
+            Id = BitConverter.ToUInt16(data, at);
+            Type = data[at + 2];
+            X = BitConverter.ToSingle(data, at + 3);
+            Y = BitConverter.ToSingle(data, at + 7);
+            Distance = BitConverter.ToSingle(data, at + 11);
+            AzimuthAngle = BitConverter.ToSingle(data, at + 15);
+            Snr = BitConverter.ToSingle(data, at + 19);
+        }
+    }
+
     public class RVS_Target_List
     {
         public int TargetNum { get; set; }
-        public IRvs_Target[] Targets { get; private set; } = new IRvs_Target[0];
+        public IRvs_Target[] Targets { get; internal set; } = new IRvs_Target[0];
     }
 
     public struct RVS_PARAM_BROADCAST
