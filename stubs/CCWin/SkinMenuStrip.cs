@@ -92,7 +92,8 @@ namespace CCWin.SkinControl
             protected override void OnRenderItemText(ToolStripItemTextRenderEventArgs e)
             {
                 bool top = e.Item.Owner == strip;
-                e.TextColor = top ? (e.Item.Selected ? strip.BaseHoverFore : strip.BaseFore)
+                e.TextColor = !e.Item.Enabled ? SystemColors.GrayText
+                            : top ? (e.Item.Selected ? strip.BaseHoverFore : strip.BaseFore)
                                   : (e.Item.Selected ? strip.HoverFore : strip.Fore);
                 base.OnRenderItemText(e);
             }
