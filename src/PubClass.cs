@@ -269,9 +269,9 @@ namespace TaltaVel
         //驱动器是否存在
         public static bool DriverExists(string str_DriverName)
         {
-            // Drive names come back as "C:\", so the argument must include the colon and
-            // backslash. The match is exact and case-sensitive.
-            return Directory.GetLogicalDrives().Contains(str_DriverName);
+            // Drive names come back as "C:\" (only "/" under Mono), so the root of the argument
+            // is looked up. The match is exact and case-sensitive.
+            return Directory.GetLogicalDrives().Contains(Path.GetPathRoot(str_DriverName));
         }
 
         /// <summary>

@@ -126,6 +126,31 @@ namespace TaltaVel
 			this.comPort.DataBits = (int)this._dataBits;
 			this.comPort.StopBits = this._stopBits;
 			this.comPort.Open();
+			// Mono never raises DataReceived: there a background loop calls the handler while
+			// bytes wait, for as long as the port stays open.
+			if (Type.GetType("Mono.Runtime") != null && (this.poller == null || !this.poller.IsAlive))
+			{
+				this.poller = new Thread(this.PollPort) { IsBackground = true };
+				this.poller.Start();
+			}
+		}
+
+		private void PollPort()
+		{
+			while (this.comPort.IsOpen)
+			{
+				try
+				{
+					if (this.comPort.BytesToRead > 0)
+					{
+						this.comPort_DataReceived(this.comPort, null);
+					}
+				}
+				catch (Exception)
+				{
+				}
+				Thread.Sleep(5);
+			}
 		}
 
 		/// <summary>
@@ -350,6 +375,8 @@ namespace TaltaVel
 		private bool str_Close = false;
 
 		private SerialPort comPort = new SerialPort();
+
+		private Thread poller;
 
 		private string _portName = "COM1";
 
