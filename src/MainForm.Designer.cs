@@ -521,9 +521,6 @@ namespace TaltaVel
             this.cb_SerialNum.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.cb_SerialNum.ForeColor = System.Drawing.Color.Black;
             this.cb_SerialNum.FormattingEnabled = true;
-            this.cb_SerialNum.Items.AddRange(new object[] {
-            "HIKVISION",
-            "DAHUATECH"});
             this.cb_SerialNum.Location = new System.Drawing.Point(84, 5);
             this.cb_SerialNum.Name = "cb_SerialNum";
             this.cb_SerialNum.Size = new System.Drawing.Size(120, 25);
@@ -910,7 +907,7 @@ namespace TaltaVel
             this.lb_Tempare.AutoSize = true;
             this.lb_Tempare.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.lb_Tempare.ForeColor = System.Drawing.Color.LawnGreen;
-            this.lb_Tempare.Location = new System.Drawing.Point(278, 5);
+            this.lb_Tempare.Location = new System.Drawing.Point(120, 5);
             this.lb_Tempare.Name = "lb_Tempare";
             this.lb_Tempare.Size = new System.Drawing.Size(0, 17);
             this.lb_Tempare.TabIndex = 157;

@@ -203,7 +203,8 @@ namespace TaltaVel.Interface {
                 if(comObject != null)
                     comObject.CloseDevice();
                 comObject = null;
-                if(this.thread != null)
+                // A worker does not abort itself, so its finally goes on to re-enable the panel.
+                if(this.thread != null && this.thread != Thread.CurrentThread)
                     this.thread.Abort();
                 this.thread = null;
             } catch(Exception ex) {

@@ -377,14 +377,15 @@ namespace TaltaVel.Interface
             try
             {
                 // CloseConn is called from the close button and from each worker's finally. Every
-                // handle is nulled, so a second call has nothing left to close.
+                // handle is nulled, so a second call has nothing left to close. A worker does not
+                // abort itself, so its finally goes on to re-enable the panel.
                 Can_Functionl.Close();
 
                 if (comObject != null)
                     comObject.CloseDevice();
                 comObject = null;
 
-                if (thread != null)
+                if (thread != null && thread != Thread.CurrentThread)
                     thread.Abort();
                 thread = null;
             }
