@@ -7,8 +7,9 @@ if ! dotnet build -c Release -nologo -v q TaltaVel.Tests.csproj; then
   echo "0 passed, 1 failed"; exit 1
 fi
 rm -f results.xml
+# The shim lets Mono open the socat pseudo-terminals of the serial tests as serial ports.
 xvfb-run -a -s "-screen 0 1280x1024x24 -noreset" \
-  mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+  env LD_PRELOAD="$PWD/bin/Release/net48/libptyserial.so" mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
   bin/Release/net48/TaltaVel.Tests.dll -nologo -xml results.xml
 python3 - <<'PY'
 import sys, xml.etree.ElementTree as ET
