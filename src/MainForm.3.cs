@@ -652,11 +652,26 @@ namespace TaltaVel
         }
 
         /// <summary>
-        /// Takes the CAN frames waiting in the adapter and hands each to RadarPktParse.
-        /// Declared only so far: the CAN issue fills it.
+        /// Takes the CAN frames waiting in the adapter and hands each to RadarPktParse. With
+        /// DataOutByID only the frames of the radar whose address (id bits 4-7) is in the radar ID
+        /// box are taken.
         /// </summary>
         private void RadarEntrustmentListerFun()
         {
+            try
+            {
+                foreach (Can_Functionl.VCI_CAN_OBJ frame in Can_Functionl.Receive(0))
+                {
+                    if (IsDisplayId && ((frame.ID >> 4) & 0x0F) != int.Parse(tb_RadarId.Text))
+                        continue;
+                    str_RadarPktValid.ID = (ushort)frame.ID;
+                    str_RadarPktValid.Param = frame.Data;
+                    RadarPktParse(ref str_RadarPktValid);
+                }
+            }
+            catch (Exception)
+            {
+            }
         }
 
         /// <summary>
