@@ -12,11 +12,10 @@
  * There is one adapter (device index 0) with one channel (0). VCI_OpenDevice fails for any other
  * index, or when the adapter is already open (its port is held, by this or another program).
  * VCI_InitCAN takes the bit rate from the SJA1000 bus timing registers (16 MHz clock). Frames are
- * heard only between VCI_StartCAN and VCI_ResetCAN / VCI_CloseDevice; they wait in the
- * adapter's receive buffer until read or cleared. The acceptance filter and the listen-only and
- * loop-back modes are not used by the program and are not applied.
+ * heard only between VCI_StartCAN and VCI_CloseDevice; they wait in the adapter's receive buffer
+ * until read or cleared. The acceptance filter and the listen-only and loop-back modes are not
+ * used by the program and are not applied.
  */
-#include <errno.h>
 #include <netinet/in.h>
 #include <arpa/inet.h>
 #include <poll.h>
@@ -184,20 +183,6 @@ uint32_t VCI_StartCAN(uint32_t type, uint32_t index, uint32_t channel)
     {
         pump();
         started = 1;
-        result = 1;
-    }
-    pthread_mutex_unlock(&lock);
-    return result;
-}
-
-uint32_t VCI_ResetCAN(uint32_t type, uint32_t index, uint32_t channel)
-{
-    uint32_t result = 0;
-    pthread_mutex_lock(&lock);
-    if (ours(type, index, channel))
-    {
-        started = 0;
-        count = 0;
         result = 1;
     }
     pthread_mutex_unlock(&lock);
