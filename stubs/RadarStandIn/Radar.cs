@@ -60,8 +60,8 @@ namespace RadarStandIn
             Type = type;
             this.canLink = canLink;
             frames = ReadFrames(framesFile);
-            // MR72 starts with its blind zone on at 100 cm; the others with a region 5..40 m
-            // ahead, 3 m to either side.
+            // MR72 and NRA15 start with their blind zone on at 100 cm; the others with a region
+            // 5..40 m ahead, 3 m to either side.
             area = IsBlindModel ? new byte[] { 0x80, 0x00, 0x64, 0, 0, 0, 0, 0 } : Region(5, -3, 40, 3);
         }
 
@@ -74,10 +74,10 @@ namespace RadarStandIn
             return new Radar(model, type, frames, canLink);
         }
 
-        /// <summary>MR72 keeps a blind zone, which both links report in 0x402 (as the blind dialog and the main window read it).</summary>
+        /// <summary>MR72 and NRA15 keep a blind zone, which both links report in 0x402 (as the blind dialog and the main window read it).</summary>
         private bool IsBlindModel
         {
-            get { return Model == "MR72"; }
+            get { return Model == "MR72" || Model == "NRA15"; }
         }
 
         /// <summary>
