@@ -283,7 +283,7 @@ namespace TaltaVel.Tests
         }
 
         /// <summary>The main window with the model chosen (its COM link selected) and the stand-in's port picked from the refreshed list.</summary>
-        private static MainForm OpenCom(string model)
+        internal static MainForm OpenCom(string model)
         {
             MainForm form = new MainForm();
             form.Show();
@@ -294,7 +294,7 @@ namespace TaltaVel.Tests
         }
 
         /// <summary>Opens a dialog through the main window's menu handler, hands it to use, then closes it.</summary>
-        private static void Dialog<T>(MainForm main, string handler, Action<T> use) where T : Form
+        internal static void Dialog<T>(MainForm main, string handler, Action<T> use) where T : Form
         {
             Exception failure = null;
             Ui.Run(() => Ui.Call(main, handler, null, EventArgs.Empty), form =>
@@ -315,7 +315,7 @@ namespace TaltaVel.Tests
                 throw failure;
         }
 
-        private static void Until(Func<bool> done)
+        internal static void Until(Func<bool> done)
         {
             DateTime end = DateTime.Now.AddSeconds(8);
             while (!done())
@@ -332,7 +332,7 @@ namespace TaltaVel.Tests
         }
 
         /// <summary>A socat pty pair restarted after each close of the program's end (as in the README) and, unless model is null, the serial radar stand-in on its far end.</summary>
-        private sealed class Link : IDisposable
+        internal sealed class Link : IDisposable
         {
             public static readonly string Port = "/dev/ttyUSBtest" + Process.GetCurrentProcess().Id;
             public static readonly string Far = Path.Combine(Path.GetTempPath(), "radar-test" + Process.GetCurrentProcess().Id);
