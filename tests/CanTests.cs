@@ -64,7 +64,7 @@ namespace TaltaVel.Tests
                     {
                         string[] labels = Ui.Get<TargetInfo>(form, "str_Tar")._PlotText;
                         Tools.AreaInfo area = Ui.Get<Tools.AreaInfo>(form, "areaInfo");
-                        Until(() => labels[3] != null && Ui.Get<Label>(form, "la_Ref").Text != "0" && (model == "MR72" ? Ui.Get<int>(form, "blindRange") : area.b_Activation) > 0);
+                        Ui.Until(() => labels[3] != null && Ui.Get<Label>(form, "la_Ref").Text != "0" && (model == "MR72" ? Ui.Get<int>(form, "blindRange") : area.b_Activation) > 0);
                         if (model == "MR72")
                         {
                             Assert.StartsWith("ID=2 A=0.00° R= 25.00m V= -10.00m/s ", labels[2]);
@@ -97,7 +97,7 @@ namespace TaltaVel.Tests
                     Linked(form, () =>
                     {
                         System.Collections.IList queued = Ui.Get<System.Collections.IList>(form, "str_Llist");
-                        Until(() => queued.Count >= 16);
+                        Ui.Until(() => queued.Count >= 16);
                         DateTime before = DateTime.Now.AddSeconds(-1);
                         Ui.Call(form, "StoFunction", null, null);
                         FileInfo[] written = new DirectoryInfo(ConfigXML.GetKeyString("FileRoute", "")).GetFiles().Where(f => f.LastWriteTime >= before).ToArray();
@@ -116,7 +116,7 @@ namespace TaltaVel.Tests
                     {
                         Ui.Get<SkinTextBox>(form, "txt_Speed").Text = "30";
                         Ui.Get<ComboBox>(form, "cb_Speed").SelectedItem = "Y";
-                        Until(() => Heard(radar, 0x6E0).Length >= 2);
+                        Ui.Until(() => Heard(radar, 0x6E0).Length >= 2);
                         Assert.Equal(new byte[] { 30, 0, 0, 30, 1, 0, 0, 0 }, Heard(radar, 0x6E0)[0].Data);
                         Ui.Get<ComboBox>(form, "cb_Speed").SelectedItem = "N";
                         Pause(300);
@@ -133,7 +133,7 @@ namespace TaltaVel.Tests
             WithRadar("CAR28F", radar =>
             {
                 using (MainForm main = Open("CAR28F"))
-                    Dialog<BaudRateForm>(main, "ts_Radar_Boud_Click", d =>
+                    Ui.Dialog<BaudRateForm>(main, "ts_Radar_Boud_Click", d =>
                     {
                         Ui.Get<ComboBox>(d, "cmb_OldBaud").SelectedIndex = 2;
                         Ui.Get<ComboBox>(d, "cmb_BaudRate").SelectedIndex = 1;
@@ -149,7 +149,7 @@ namespace TaltaVel.Tests
         public void Baud_rate_dialog_gives_Error22_when_the_adapter_fails_and_Error53_when_no_radar_answers()
         {
             using (MainForm main = Open("CAR28F"))
-                Dialog<BaudRateForm>(main, "ts_Radar_Boud_Click", d =>
+                Ui.Dialog<BaudRateForm>(main, "ts_Radar_Boud_Click", d =>
                 {
                     Ui.Get<ComboBox>(d, "cmb_BaudRate").SelectedIndex = 1;
                     using (new UdpClient(new IPEndPoint(IPAddress.Loopback, 17200)))
@@ -164,7 +164,7 @@ namespace TaltaVel.Tests
             WithRadar("MR72", radar =>
             {
                 using (MainForm main = Open("MR72"))
-                    Dialog<RadarModeSetForm>(main, "ts_RadarParams_Click", d =>
+                    Ui.Dialog<RadarModeSetForm>(main, "ts_RadarParams_Click", d =>
                     {
                         Ui.Get<SkinCheckBox>(d, "cb_Id").Checked = Ui.Get<SkinCheckBox>(d, "cb_RCS").Checked = true;
                         Ui.Get<ComboBox>(d, "cmb_Id").SelectedIndex = 5;
@@ -186,7 +186,7 @@ namespace TaltaVel.Tests
             WithRadar("MR72", radar =>
             {
                 using (MainForm main = Open("MR72"))
-                    Dialog<RFOnOrOffForm>(main, "ts_RFOnOrOff_Click", d =>
+                    Ui.Dialog<RFOnOrOffForm>(main, "ts_RFOnOrOff_Click", d =>
                     {
                         ComboBox rf = Ui.Get<ComboBox>(d, "cmb_RFOnOff");
                         rf.SelectedIndex = 1;
@@ -206,7 +206,7 @@ namespace TaltaVel.Tests
             WithRadar("MR72", radar =>
             {
                 using (MainForm main = Open("MR72"))
-                    Dialog<ProtocolSetForm>(main, "ts_ProtocolSet_Click", d =>
+                    Ui.Dialog<ProtocolSetForm>(main, "ts_ProtocolSet_Click", d =>
                     {
                         ComboBox protocol = Ui.Get<ComboBox>(d, "cmb_Protocol");
                         protocol.SelectedItem = "Dronecan(CAN)";
@@ -224,7 +224,7 @@ namespace TaltaVel.Tests
             WithRadar("MR72", radar =>
             {
                 using (MainForm main = Open("MR72"))
-                    Dialog<RadarBlindForm>(main, "ts_Blind_Click", d =>
+                    Ui.Dialog<RadarBlindForm>(main, "ts_Blind_Click", d =>
                     {
                         SkinTextBox blind = Ui.Get<SkinTextBox>(d, "tb_BlindR");
                         blind.Text = "";
@@ -252,7 +252,7 @@ namespace TaltaVel.Tests
                     Linked(main, () =>
                     {
                         foreach (string handler in new[] { "ts_RadarParams_Click", "ts_RFOnOrOff_Click", "ts_ProtocolSet_Click", "ts_Blind_Click" })
-                            Dialog<Form>(main, handler, d => Assert.Equal(Error("Error43"), Ui.Message(() => Ui.Click(d, "but_Application"))));
+                            Ui.Dialog<Form>(main, handler, d => Assert.Equal(Error("Error43"), Ui.Message(() => Ui.Click(d, "but_Application"))));
                     });
                 Assert.Empty(Heard(radar, 0x200));
             });
@@ -267,7 +267,7 @@ namespace TaltaVel.Tests
                 foreach (bool exit in new[] { false, true })
                 {
                     PubClass.noRadarIDExit = exit;
-                    Dialog<RFOnOrOffForm>(main, "ts_RFOnOrOff_Click", d =>
+                    Ui.Dialog<RFOnOrOffForm>(main, "ts_RFOnOrOff_Click", d =>
                     {
                         Ui.Get<ComboBox>(d, "cmb_RFOnOff").SelectedIndex = 0;
                         Ui.Click(d, "but_Application");
@@ -280,7 +280,7 @@ namespace TaltaVel.Tests
                         Assert.Equal(0x200, BitConverter.ToInt32(bus.Receive(ref from), 4));
                     }
                 }
-                Dialog<RadarModeSetForm>(main, "ts_RadarParams_Click", d =>
+                Ui.Dialog<RadarModeSetForm>(main, "ts_RadarParams_Click", d =>
                 {
                     Ui.Click(d, "but_Application");
                     Idle(d, "skinPanel1");
@@ -384,42 +384,9 @@ namespace TaltaVel.Tests
             }
         }
 
-        /// <summary>Opens a dialog by the menu handler, hands it to use, closes it.</summary>
-        private static void Dialog<T>(MainForm main, string handler, Action<T> use) where T : Form
-        {
-            Exception failed = null;
-            Ui.Run(() => Ui.Call(main, handler, null, EventArgs.Empty), f =>
-            {
-                if (!(f is T form) || f.GetType().Name == "MessageBoxForm")
-                    return;
-                try
-                {
-                    use(form);
-                }
-                catch (Exception ex)
-                {
-                    failed = ex;
-                }
-                if (form.Visible)
-                    Ui.Click(form, form is BaudRateForm ? "la_Close" : "ts_Close");
-            });
-            if (failed != null)
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failed).Throw();
-        }
-
         private static void Idle(Form d, string control)
         {
-            Until(() => Ui.Get<Control>(d, control).Enabled);
-        }
-
-        private static void Until(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(10);
-            while (!done())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Pause(20);
-            }
+            Ui.Until(() => Ui.Get<Control>(d, control).Enabled);
         }
 
         private static void Pause(int ms)

@@ -54,10 +54,10 @@ namespace TaltaVel.Tests
                     Assert.True(Ui.Get<NsrRadar>(form, "str_Radar").Online);
                     Assert.InRange((DateTime.Now - radar.Clock.Value).TotalSeconds, -1, 60);
                     string[] labels = Ui.Get<TargetInfo>(form, "str_Tar")._PlotText;
-                    Until(() => labels.Any(t => t != null && t.Contains("Type= " + Ui.Text("TxtForm", "vehicle") + " ")));
+                    Ui.Until(() => labels.Any(t => t != null && t.Contains("Type= " + Ui.Text("TxtForm", "vehicle") + " ")));
                     Ui.Click(form, "but_TCP");
                     Assert.Null(Ui.Get<NsrRadar>(form, "str_Radar"));
-                    Until(() => radar.Linked == 0);
+                    Ui.Until(() => radar.Linked == 0);
                     Assert.Equal(Ui.Text("MainForm", "but_OPEN"), Ui.Get<SkinButton>(form, "but_TCP").Text);
                 }
             });
@@ -79,7 +79,7 @@ namespace TaltaVel.Tests
                 {
                     Ui.Click(form, "but_TCP");
                     System.Collections.IList queued = Ui.Get<System.Collections.IList>(form, "str_Llist");
-                    Until(() => queued.Count >= 16);
+                    Ui.Until(() => queued.Count >= 16);
                     DateTime before = DateTime.Now.AddSeconds(-1);
                     Ui.Call(form, "StoFunction", null, null);
                     FileInfo[] written = new DirectoryInfo(ConfigXML.GetKeyString("FileRoute", "")).GetFiles().Where(f => f.LastWriteTime >= before).ToArray();
@@ -212,7 +212,7 @@ namespace TaltaVel.Tests
                         Ui.Get<SkinTextBox>(s, "txt_IP").Text = ip;
                         Assert.Equal(Ui.Text("ErrorInfo", "Error15"), Ui.Message(() => Ui.Click(s, "but_Update")));
                         Assert.Equal(ip, radar.Ip.ToString());
-                        Until(() => Rows(s).Contains(ip));
+                        Ui.Until(() => Rows(s).Contains(ip));
                         Assert.DoesNotContain("127.0.0.1", Rows(s));
                         Ui.Click(s, "but_Back");
                     });
@@ -232,7 +232,7 @@ namespace TaltaVel.Tests
                         Assert.Equal(Ui.Text("ErrorInfo", "Error7"), Ui.Message(() => Ui.Click(s, "but_Update")));
                         Ui.Click(s, "but_Clear");
                         Assert.Empty(Rows(s));
-                        Until(() => Rows(s).Contains("127.0.0.1"));
+                        Ui.Until(() => Rows(s).Contains("127.0.0.1"));
                         Ui.Click(s, "but_Back");
                     });
                 Assert.Equal(IPAddress.Loopback, radar.Ip);
@@ -295,19 +295,19 @@ namespace TaltaVel.Tests
                 {
                     ToolStripMenuItem raw = Ui.Get<ToolStripMenuItem>(main, "ts_Collection_Or"), percent = Ui.Get<ToolStripMenuItem>(main, "ts_Collection_Per");
                     Ui.Click(main, "ts_Collection_Or");
-                    Until(() => radar.Capture == "raw");
+                    Ui.Until(() => radar.Capture == "raw");
                     Assert.Equal(Ui.Text("MainForm", "ts_Collection_Off"), raw.Text);
                     Assert.False(percent.Enabled || Ui.Get<ToolStripMenuItem>(main, "ts_Collection_Cali").Enabled || Ui.Get<ToolStripMenuItem>(main, "ts_Radar").Enabled || Ui.Get<SkinButton>(main, "but_TCP").Enabled);
                     Ui.Click(main, "ts_Collection_Or");
-                    Until(() => radar.Capture == "off");
+                    Ui.Until(() => radar.Capture == "off");
                     Assert.True(percent.Enabled && Ui.Get<SkinButton>(main, "but_TCP").Enabled);
                     Ui.Click(main, "ts_Collection_Per");
-                    Until(() => radar.Capture == "percent");
+                    Ui.Until(() => radar.Capture == "percent");
                     Assert.False(raw.Enabled);
                     Ui.Click(main, "ts_Collection_Per");
                     Assert.Equal(Ui.Text("MainForm", "ts_Collection_Per"), percent.Text);
                     Ui.Click(main, "ts_Collection_Cali");
-                    Until(() => radar.Calibrations == 1 && radar.Capture == "off");
+                    Ui.Until(() => radar.Calibrations == 1 && radar.Capture == "off");
                 }
             });
         }
@@ -340,40 +340,17 @@ namespace TaltaVel.Tests
         /// <summary>Opens the perimeter dialog through the main window's menu handler and hands it to use, then closes it.</summary>
         private static void Perimeter(MainForm main, Action<PerimeterForm> use)
         {
-            Dialog(main, "ts_Radar_Nsr_Click", "ts_Close", use);
+            Ui.Dialog(main, "ts_Radar_Nsr_Click", use);
         }
 
         /// <summary>Opens the search dialog through the main window's menu handler and hands it to use once a radar is listed.</summary>
         private static void Search(MainForm main, Action<SearchForm> use)
         {
-            Dialog<SearchForm>(main, "ts_Search_Click", "la_Close", s =>
+            Ui.Dialog<SearchForm>(main, "ts_Search_Click", s =>
             {
-                Until(() => Rows(s).Length > 0);
+                Ui.Until(() => Rows(s).Length > 0);
                 use(s);
             });
-        }
-
-        /// <summary>A failure inside the dialog closes it (by its close item) and is raised once the menu handler returns.</summary>
-        private static void Dialog<T>(MainForm main, string handler, string close, Action<T> use) where T : Form
-        {
-            Exception failed = null;
-            Ui.Run(() => Ui.Call(main, handler, null, EventArgs.Empty), f =>
-            {
-                if (!(f is T form))
-                    return;
-                try
-                {
-                    use(form);
-                }
-                catch (Exception ex)
-                {
-                    failed = ex;
-                }
-                if (form.Visible)
-                    Ui.Click(form, close);
-            });
-            if (failed != null)
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failed).Throw();
         }
 
         private static string[] Rows(SearchForm s)
@@ -397,18 +374,6 @@ namespace TaltaVel.Tests
         private static SkinTextBox[] Boxes(PerimeterForm p)
         {
             return new[] { "txt_Version", "txt_Algorithm", "txt_FPGA", "txt_Radar", "txt_Heartbeat", "txt_Buzzer", "txt_AX", "txt_AY", "txt_BX", "txt_BY", "txt_CX", "txt_CY", "txt_DX", "txt_DY" }.Select(n => Box(p, n)).ToArray();
-        }
-
-        /// <summary>Lets the UI run until done holds, failing after 8 s.</summary>
-        private static void Until(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(8);
-            while (!done())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
         }
 
         private class Target : IRvs_Target

@@ -34,21 +34,21 @@ namespace TaltaVel.Tests
             {
                 using (MainForm main = OpenCan())
                 {
-                    SerialTests.Dialog<RadarAreaSetForm>(main, "ts_AreaConfig_Click", f =>
+                    Ui.Dialog<RadarAreaSetForm>(main, "ts_AreaConfig_Click", f =>
                     {
                         Fill(f, true, 3, "10", "-4", "60", "4", "20");
                         Ui.Click(f, "but_Application");
-                        SerialTests.Until(() => Ui.Get<Control>(f, "skinPanel1").Enabled);
+                        Ui.Until(() => Ui.Get<Control>(f, "skinPanel1").Enabled);
                     });
                     lock (radar.Received)
                         Assert.Contains("421 83 4F B3 EB 57 84 13 14", radar.Received.Select(m => m.ToString()));
                     Assert.Empty(Ui.Messages(() => Ui.Call(main, "but_CAN_Click", null, EventArgs.Empty)));
                     try
                     {
-                        SerialTests.Until(() => Ui.Get<AreaInfo>(main, "areaInfo").b_Activation == 1);
+                        Ui.Until(() => Ui.Get<AreaInfo>(main, "areaInfo").b_Activation == 1);
                         AreaInfo area = Ui.Get<AreaInfo>(main, "areaInfo");
                         Assert.Equal(new[] { 10m, -4m, 60m, 4m }, new[] { area.p_LongOne, area.p_LatOne, area.p_LongTwo, area.p_LatTwo });
-                        SerialTests.Dialog<RadarAreaSetForm>(main, "ts_AreaConfig_Click", f =>
+                        Ui.Dialog<RadarAreaSetForm>(main, "ts_AreaConfig_Click", f =>
                             Assert.Equal(Ui.Text("ErrorInfo", "Error43"), Ui.Message(() => Ui.Click(f, "but_Application"))));
                     }
                     finally
@@ -69,14 +69,14 @@ namespace TaltaVel.Tests
             using (Link link = new Link("SP15", 2))
             using (MainForm main = SerialTests.OpenCom("SP15"))
             {
-                SerialTests.Dialog<RadarAreaForSP15Form>(main, "ts_AreaConfig_Click", f =>
+                Ui.Dialog<RadarAreaForSP15Form>(main, "ts_AreaConfig_Click", f =>
                 {
                     Fill(f, false, 1, "2", "-6", "30", "2", "64");
                     Assert.Empty(link.Cycle(() => Field<Button>(f, "but_Application").PerformClick(), () => Field<Control>(f, "skinPanel1").Enabled));
                 });
                 Assert.Contains("serial received 401 01 4E 73 E1 52 D4 09 40", link.Printed);
                 Assert.Empty(Ui.Messages(() => Ui.Call(main, "but_COM_Click", null, EventArgs.Empty)));
-                SerialTests.Until(() => Ui.Get<AreaInfo>(main, "areaInfo").p_LongTwo == 30m);
+                Ui.Until(() => Ui.Get<AreaInfo>(main, "areaInfo").p_LongTwo == 30m);
                 AreaInfo area = Ui.Get<AreaInfo>(main, "areaInfo");
                 Assert.Equal(new[] { 2m, -6m, 30m, 2m }, new[] { area.p_LongOne, area.p_LatOne, area.p_LongTwo, area.p_LatTwo });
                 Ui.Call(main, "but_COM_Click", null, EventArgs.Empty);
@@ -115,7 +115,7 @@ namespace TaltaVel.Tests
         {
             using (Link link = new Link("NRA15", 3))
             using (MainForm main = SerialTests.OpenCom("NRA15"))
-                SerialTests.Dialog<RadarBlindForm>(main, "ts_BlindSpotSet_Click", f =>
+                Ui.Dialog<RadarBlindForm>(main, "ts_BlindSpotSet_Click", f =>
                 {
                     SkinTextBox blind = Ui.Get<SkinTextBox>(f, "tb_BlindR");
                     Func<bool> done = () => Ui.Get<Control>(f, "but_Read").Enabled;
@@ -140,15 +140,15 @@ namespace TaltaVel.Tests
             {
                 using (MainForm main = OpenCan())
                 {
-                    SerialTests.Dialog<AutomobileForm>(main, "ts_Radar_Car_Click", f =>
+                    Ui.Dialog<AutomobileForm>(main, "ts_Radar_Car_Click", f =>
                     {
                         DataGridView table = Ui.Get<DataGridView>(f, "dv_Target");
                         Func<string> rows = () => string.Join(" | ", table.Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))));
-                        SerialTests.Until(() => table.Rows.Count > 0);
+                        Ui.Until(() => table.Rows.Count > 0);
                         Assert.Equal("7 20.00 -20.00 5.00 26 | 9 40.00 20.00 0.00 0", rows());
                         radar.Stop();
                         radar = CanRadar.Start(new[] { "--can", "500000", "--model", "CAR28F", "--frames", second });
-                        SerialTests.Until(() => table.Rows.Count == 1);
+                        Ui.Until(() => table.Rows.Count == 1);
                         Assert.Equal("3 5.00 -45.00 10.00 16", rows());
                     });
                     Assert.True(Can_Functionl.Connect());

@@ -46,7 +46,7 @@ namespace TaltaVel.Tests
                 Assert.Empty(Ui.Messages(() => Ui.Click(form, "but_COM")));
                 TargetInfo tar = Ui.Get<TargetInfo>(form, "str_Tar");
                 AreaInfo area = Ui.Get<AreaInfo>(form, "areaInfo");
-                Until(() => Ui.Get<Label>(form, "la_Ref").Text != "0" && Ui.Get<Label>(form, "lb_TarsValue").Text != "0" && tar._PlotText[2] != null && area.b_Activation == 1);
+                Ui.Until(() => Ui.Get<Label>(form, "la_Ref").Text != "0" && Ui.Get<Label>(form, "lb_TarsValue").Text != "0" && tar._PlotText[2] != null && area.b_Activation == 1);
                 Assert.Contains("serial received 200 12 00 00 00 00 00 00 00", link.Printed);
                 Assert.StartsWith("ID=2 A=-10.00° R= 25.00m V= 10.00m/s ", tar._PlotText[2]);
                 Assert.Equal(-4.34, tar._X[2], 2);
@@ -65,7 +65,7 @@ namespace TaltaVel.Tests
             using (MainForm form = OpenCom("MR72"))
             {
                 Assert.Empty(Ui.Messages(() => Ui.Click(form, "but_COM")));
-                Until(() => Ui.Get<Label>(form, "lb_FrameNo").Text == "FrameNo : 300" && Ui.Get<int>(form, "blindRange") > 0);
+                Ui.Until(() => Ui.Get<Label>(form, "lb_FrameNo").Text == "FrameNo : 300" && Ui.Get<int>(form, "blindRange") > 0);
                 Assert.Equal(new[] { "26℃", "Roll : 1", "Num : 2" }, new[] { "lb_Tempare", "lb_RollCOunt", "lb_TargetNum" }.Select(l => Ui.Get<Label>(form, l).Text));
                 Assert.Equal(100, Ui.Get<int>(form, "blindRange"));
                 Assert.StartsWith("ID=1 A=0.00° R= 10.00m V= -10.00m/s Type= 13 SNR= 20.00 FC=0.2", Ui.Get<TargetInfo>(form, "str_Tar")._PlotText[1]);
@@ -108,7 +108,7 @@ namespace TaltaVel.Tests
                 {
                     Assert.Empty(Ui.Messages(() => Ui.Click(form, "but_COM")));
                     IList queued = Ui.Get<IList>(form, "str_Llist");
-                    Until(() => queued.Count >= 4);
+                    Ui.Until(() => queued.Count >= 4);
                     Ui.Call(form, "StoFunction", null, null);
                     Ui.Click(form, "but_COM");
                     FileInfo file = new DirectoryInfo(dir).GetFiles().OrderBy(f => f.Name).First();
@@ -130,7 +130,7 @@ namespace TaltaVel.Tests
         {
             using (Link link = new Link("MR72", 4))
             using (MainForm main = OpenCom("MR72"))
-                Dialog<RadarModeSetForm>(main, "ts_RadarParams_Click", f =>
+                Ui.Dialog<RadarModeSetForm>(main, "ts_RadarParams_Click", f =>
                 {
                     Ui.Get<CheckBox>(f, "cb_Id").Checked = Ui.Get<CheckBox>(f, "cb_Mode").Checked = Ui.Get<CheckBox>(f, "cb_RCS").Checked = true;
                     Ui.Get<ComboBox>(f, "cmb_Id").SelectedIndex = 5;
@@ -149,7 +149,7 @@ namespace TaltaVel.Tests
         {
             using (Link link = new Link("MR72", 4))
             using (MainForm main = OpenCom("MR72"))
-                Dialog<RFOnOrOffForm>(main, "ts_RFOnOrOff_Click", f =>
+                Ui.Dialog<RFOnOrOffForm>(main, "ts_RFOnOrOff_Click", f =>
                 {
                     ComboBox rf = Ui.Get<ComboBox>(f, "cmb_RFOnOff");
                     Assert.Equal(Ui.Text("ErrorInfo", "Error7"), Ui.Message(() => Ui.Click(f, "but_Application")));
@@ -167,7 +167,7 @@ namespace TaltaVel.Tests
         {
             using (Link link = new Link("MR72", 4))
             using (MainForm main = OpenCom("MR72"))
-                Dialog<ProtocolSetForm>(main, "ts_ProtocolSet_Click", f =>
+                Ui.Dialog<ProtocolSetForm>(main, "ts_ProtocolSet_Click", f =>
                 {
                     ComboBox protocol = Ui.Get<ComboBox>(f, "cmb_Protocol");
                     Func<bool> done = () => Ui.Get<Control>(f, "but_Application").Enabled;
@@ -185,7 +185,7 @@ namespace TaltaVel.Tests
         {
             using (Link link = new Link("MR72", 4))
             using (MainForm main = OpenCom("MR72"))
-                Dialog<RadarBlindForm>(main, "ts_Blind_Click", f =>
+                Ui.Dialog<RadarBlindForm>(main, "ts_Blind_Click", f =>
                 {
                     SkinTextBox blind = Ui.Get<SkinTextBox>(f, "tb_BlindR");
                     Func<bool> done = () => Ui.Get<Control>(f, "but_Read").Enabled;
@@ -210,7 +210,7 @@ namespace TaltaVel.Tests
                 typeof(MainForm).GetField("b_Sate", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(main, true);
                 void Refuses<T>(string handler, params string[] buttons) where T : Form
                 {
-                    Dialog<T>(main, handler, f => Assert.All(buttons, b => Assert.Equal(Ui.Text("ErrorInfo", "Error43"), Ui.Message(() => Ui.Click(f, b)))));
+                    Ui.Dialog<T>(main, handler, f => Assert.All(buttons, b => Assert.Equal(Ui.Text("ErrorInfo", "Error43"), Ui.Message(() => Ui.Click(f, b)))));
                 }
                 Refuses<RadarModeSetForm>("ts_RadarParams_Click", "but_Application", "but_Read");
                 Refuses<RFOnOrOffForm>("ts_RFOnOrOff_Click", "but_Application", "but_Read");
@@ -249,12 +249,12 @@ namespace TaltaVel.Tests
                 port.OpenPort();
                 try
                 {
-                    Until(() => File.Exists(Link.Far));
+                    Ui.Until(() => File.Exists(Link.Far));
                     byte[] bytes = Hex("01 AA AA 0C 07 01 02 " + "AA AA 0B 07 01 02 03 04 05 06 07 08 55 00 " +
                         "AA AA 0C 07 01 28 03 E8 2D 03 84 8F 55 55 " + "55 AA AA 0A 06 00 00 00 00 00 00 00 04 55 55 AA");
                     using (FileStream far = new FileStream(Link.Far, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1))
                         far.Write(bytes, 0, bytes.Length);
-                    Until(() => frames.Count == 2);
+                    Ui.Until(() => frames.Count == 2);
                     Assert.Equal(new[] { "70C 01-28-03-E8-2D-03-84-8F", "60A 00-00-00-00-00-00-00-04" }, frames);
                 }
                 finally
@@ -293,39 +293,6 @@ namespace TaltaVel.Tests
             return form;
         }
 
-        /// <summary>Opens a dialog through the main window's menu handler, hands it to use, then closes it.</summary>
-        internal static void Dialog<T>(MainForm main, string handler, Action<T> use) where T : Form
-        {
-            Exception failure = null;
-            Ui.Run(() => Ui.Call(main, handler, null, EventArgs.Empty), form =>
-            {
-                if (!(form is T))
-                    return;
-                try
-                {
-                    use((T)form);
-                }
-                catch (Exception e)
-                {
-                    failure = e;
-                }
-                Ui.Call(form, "ts_Close_Click", null, EventArgs.Empty);
-            });
-            if (failure != null)
-                throw failure;
-        }
-
-        internal static void Until(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(8);
-            while (!done())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
         private static byte[] Hex(string text)
         {
             return text.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(b => Convert.ToByte(b, 16)).ToArray();
@@ -362,7 +329,7 @@ namespace TaltaVel.Tests
                     }
                 }) { IsBackground = true };
                 loop.Start();
-                Until(() => File.Exists(Port));
+                Ui.Until(() => File.Exists(Port));
                 if (model != null)
                 {
                     string frames = Path.GetTempFileName();
@@ -393,9 +360,9 @@ namespace TaltaVel.Tests
                 List<string> shown = Ui.Messages(() =>
                 {
                     act();
-                    Until(done);
+                    Ui.Until(done);
                 });
-                Until(() =>
+                Ui.Until(() =>
                 {
                     lock (sync)
                         return starts > before && File.Exists(Port);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using NanoradarLib;
 
@@ -53,6 +54,38 @@ namespace TaltaVel.Tests
         {
             List<string> texts = Messages(action, answer);
             return texts.Count == 1 ? texts[0] : "(" + texts.Count + " messages: " + string.Join(" | ", texts) + ")";
+        }
+
+        /// <summary>
+        /// Opens a dialog through the owner's menu handler, hands it to use, then closes it by its
+        /// close item; a failure inside the dialog is raised once the handler returns.
+        /// </summary>
+        public static void Dialog<T>(Form owner, string handler, Action<T> use) where T : Form
+        {
+            Exception failed = null;
+            Run(() => Call(owner, handler, null, EventArgs.Empty), f =>
+            {
+                if (!(f is T form) || f.GetType().Name == "MessageBoxForm")
+                    return;
+                try { use(form); }
+                catch (Exception ex) { failed = ex; }
+                if (form.Visible)
+                    Call(form, form.GetType().GetMethod("ts_Close_Click", Any) != null ? "ts_Close_Click" : "la_Close_Click", null, EventArgs.Empty);
+            });
+            if (failed != null)
+                ExceptionDispatchInfo.Capture(failed).Throw();
+        }
+
+        /// <summary>Lets the UI run until done holds, failing after ten seconds.</summary>
+        public static void Until(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!done())
+            {
+                Xunit.Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
         }
 
         /// <summary>A private field of the form (its controls are fields).</summary>
