@@ -19,6 +19,7 @@
  * within ANSWER_MS; 4 refused. The key (the device's unlock password) and isNew are taken and
  * not used: the stand-in device has no lock and speaks only this framing.
  */
+#include <errno.h>
 #include <fcntl.h>
 #include <poll.h>
 #include <stdio.h>
@@ -50,13 +51,23 @@ static void put32(unsigned char *p, unsigned int v)
     p[0] = v; p[1] = v >> 8; p[2] = v >> 16; p[3] = v >> 24;
 }
 
+/* Waits up to ANSWER_MS for fd to be ready for events. A signal does not end the wait: the
+ * caller's runtime (Mono's collector) interrupts system calls with them. */
+static int ready(int fd, short events)
+{
+    struct pollfd p = { fd, events, 0 };
+    int r;
+    while ((r = poll(&p, 1, ANSWER_MS)) < 0 && errno == EINTR)
+        ;
+    return r > 0 && (p.revents & events);
+}
+
 /* Sends one frame and waits for the device's answer: 0, 3 (no answer) or 4 (refused). */
 static int send_frame(int fd, int type, const unsigned char *payload, int len)
 {
     unsigned char frame[CHUNK + 6], answer;
     unsigned char sum = 0;
     int i, n = 0, done = 0;
-    struct pollfd p = { fd, 0, 0 };
 
     frame[n++] = 0x55; frame[n++] = 0xAA;
     frame[n++] = type; frame[n++] = len & 0xFF; frame[n++] = len >> 8;
@@ -67,16 +78,23 @@ static int send_frame(int fd, int type, const unsigned char *payload, int len)
     frame[n++] = sum;
     while (done < n)
     {
-        p.events = POLLOUT;
-        if (poll(&p, 1, ANSWER_MS) <= 0)
+        if (!ready(fd, POLLOUT))
             return 3;
         i = write(fd, frame + done, n - done);
+        if (i < 0 && (errno == EINTR || errno == EAGAIN))
+            continue;
         if (i <= 0)
             return 3;
         done += i;
     }
-    p.events = POLLIN;
-    if (poll(&p, 1, ANSWER_MS) <= 0 || read(fd, &answer, 1) != 1)
+    do
+    {
+        if (!ready(fd, POLLIN))
+            return 3;
+        i = read(fd, &answer, 1);
+    }
+    while (i < 0 && (errno == EINTR || errno == EAGAIN));
+    if (i != 1)
         return 3;
     return answer == 0x06 ? 0 : 4;
 }
