@@ -85,9 +85,9 @@ namespace TaltaVel
         //应用
         private void but_Application_Click(object sender, EventArgs e)
         {
-            // FileSize is the number of records per file (MainForm.StoFunction): a whole number.
+            // FileSize is the number of records per file (MainForm.StoFunction): a whole number, at least 1.
             int size;
-            if (string.IsNullOrEmpty(txt_FileRoute.Text.Trim()) || !int.TryParse(txt_FileSize.Text.Trim(), out size))
+            if (string.IsNullOrEmpty(txt_FileRoute.Text.Trim()) || !int.TryParse(txt_FileSize.Text.Trim(), out size) || size < 1)
             {
                 MessageBox.Show(MultiLanguage.LanguageText("ErrorInfo", "Error7"), MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

@@ -33,17 +33,20 @@ namespace TaltaVel.Tests
                 {
                     main.Show();
                     List<TargetInfo.RadarTargetInfoStruct> queue = Ui.Get<List<TargetInfo.RadarTargetInfoStruct>>(main, "str_Llist");
-                    string error = null, done = null;
+                    string error = null, zero = null, done = null;
                     Storage(main, form =>
                     {
                         Ui.Get<SkinCheckBox>(form, "chb_TargetData").Checked = true;
                         Ui.Get<SkinTextBox>(form, "txt_FileRoute").Text = folder;
                         Ui.Get<SkinTextBox>(form, "txt_FileSize").Text = "3x";
                         error = Ui.Message(() => Ui.Click(form, "but_Application"));
+                        Ui.Get<SkinTextBox>(form, "txt_FileSize").Text = "0";
+                        zero = Ui.Message(() => Ui.Click(form, "but_Application"));
                         Ui.Get<SkinTextBox>(form, "txt_FileSize").Text = "3";
                         done = Ui.Message(() => Ui.Click(form, "but_Application"));
                     });
                     Assert.Equal(Ui.Text("ErrorInfo", "Error7"), error);
+                    Assert.Equal(Ui.Text("ErrorInfo", "Error7"), zero);
                     Assert.Equal(Ui.Text("ErrorInfo", "Error15"), done);
 
                     // The storage timer's tick writes the queued records in files of FileSize records

@@ -78,6 +78,9 @@ namespace CCWin.SkinControl
         public string WaterText { get { return waterText; } set { waterText = value ?? ""; Invalidate(); } }
         public Color WaterColor { get { return waterColor; } set { waterColor = value; Invalidate(); } }
 
+        /// <summary>A box with a password character stays on one line, where WinForms masks what is typed.</summary>
+        public override bool Multiline { get { return base.Multiline; } set { base.Multiline = value && PasswordChar == '\0'; } }
+
         protected override void WndProc(ref Message m)
         {
             base.WndProc(ref m);
