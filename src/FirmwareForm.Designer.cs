@@ -187,7 +187,7 @@ namespace TaltaVel
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "FirmwareForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "SYRAVAN Tools";
+            this.Text = "FirmwareForm";
             this.Load += new System.EventHandler(this.FirmwareForm_Load);
             this.skinPanel4.ResumeLayout(false);
             this.skinPanel4.PerformLayout();

@@ -102,7 +102,10 @@ namespace TaltaVel
                 {
                     result = RadarSDK.upgraded_online_file_new(Encoding.Default.GetBytes(port + "\0"), int.Parse(baud), Encoding.Default.GetBytes(RadarSDK.str_Key), Encoding.Default.GetBytes(file + "\0"), true);
                 }
-                catch (Exception) { }
+                catch (Exception ex)
+                {
+                    LogHelper.Error("FirmwareForm_升级：" + ex);
+                }
                 try
                 {
                     this.Invoke(new Action(() =>
@@ -111,7 +114,10 @@ namespace TaltaVel
                         but_Upgrade.Enabled = true;
                     }));
                 }
-                catch (Exception) { }
+                catch (Exception ex)
+                {
+                    LogHelper.Error("FirmwareForm_升级结果：" + ex);
+                }
             });
             thread.IsBackground = true;
             thread.Start();

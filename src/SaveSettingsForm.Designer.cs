@@ -181,7 +181,7 @@ namespace TaltaVel
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "SaveSettingsForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "SYRAVAN Tools";
+            this.Text = "SaveSettingsForm";
             this.Load += new System.EventHandler(this.SaveSettingsForm_Load);
             this.skinPanel4.ResumeLayout(false);
             this.skinPanel4.PerformLayout();

@@ -93,7 +93,7 @@ namespace TaltaVel
                 return;
             }
 
-            // The folder is kept with a closing separator, as the default "C:\SYRAVAN_Data\" has it,
+            // The folder is kept with a closing separator, as the default folder has it,
             // so the file name that StoFunction appends lands inside it.
             string route = txt_FileRoute.Text.Trim();
             if (!route.EndsWith(Path.DirectorySeparatorChar.ToString()))

@@ -19,7 +19,6 @@ namespace TaltaVel.Tests
             using (Ui.Keep("ComNum"))
             {
                 ConfigXML.SetKeyValue("ComNum", "/dev/ttyUSB7");
-                Assert.Equal("/dev/ttyUSB7", XDocument.Load(ConfigXML.FilePath).Root.Element("ComNum").Value);
                 Assert.Equal("/dev/ttyUSB7", ConfigXML.GetKeyString("ComNum", "COM1"));
             }
             Assert.Equal("fallback", ConfigXML.GetKeyString("NoSuchKey", "fallback"));

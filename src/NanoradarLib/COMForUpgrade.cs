@@ -29,9 +29,8 @@ namespace NanoradarLib
                 port.Open();
                 return true;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                LogHelper.Error("Open " + portName + "\r\n" + ex.Message);
                 port = null;
                 return false;
             }

@@ -20,7 +20,7 @@ namespace NanoradarLib
         private static readonly byte[,] Timing = { { 0x03, 0x1C }, { 0x01, 0x1C }, { 0x00, 0x1C }, { 0x00, 0x14 } };
 
         [StructLayout(LayoutKind.Sequential)]
-        public struct VCI_INIT_CONFIG
+        private struct VCI_INIT_CONFIG
         {
             public uint AccCode;
             public uint AccMask;

@@ -13,7 +13,7 @@ namespace NanoradarLib
         private static readonly object sync = new object();
         private static XDocument doc;
 
-        public static string FilePath
+        private static string FilePath
         {
             get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config.xml"); }
         }
