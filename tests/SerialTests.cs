@@ -335,7 +335,7 @@ namespace TaltaVel.Tests
                     string frames = Path.GetTempFileName();
                     File.WriteAllText(frames, Frames);
                     Console.SetOut(printed);
-                    radar = new SerialRadar(Far, new Radar(model, type, frames, false), 50);
+                    radar = new SerialRadar(Far, new Radar(model, type, frames, false));
                     File.Delete(frames);
                     radar.Start();
                 }

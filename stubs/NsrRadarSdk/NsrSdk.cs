@@ -113,7 +113,7 @@ namespace NsrRadarSdk
                 {
                     continue;
                 }
-                foreach (byte[] frame in Take(new List<byte>(data)))
+                foreach (byte[] frame in NsrFrame.Take(new List<byte>(data)))
                 {
                     try
                     {
@@ -132,7 +132,7 @@ namespace NsrRadarSdk
             }
         }
 
-        /// <summary>An announced radar goes offline after Timeout ms of silence, a linked one at its third missed heartbeat.</summary>
+        /// <summary>An announced radar goes offline after Timeout ms of silence.</summary>
         private void Watch()
         {
             NsrRadar[] heard;
@@ -141,9 +141,6 @@ namespace NsrRadarSdk
             foreach (NsrRadar radar in heard)
                 if ((DateTime.Now - radar.LastHeard).TotalMilliseconds > Timeout)
                     radar.SetOnline(false);
-            foreach (NsrRadar radar in Created())
-                if (radar.OverUdp && radar.Missed())
-                    radar.SetOnline(false);
         }
 
         private void Announced(byte[] frame)
@@ -151,7 +148,7 @@ namespace NsrRadarSdk
             RadarBroadcastDelegate callback = broadcast;
             if (callback == null)
                 return;
-            byte[] p = Payload(frame);
+            byte[] p = NsrFrame.Payload(frame);
             string ip = new IPAddress(p.Skip(8).Take(4).ToArray()).ToString();
             NsrRadar radar;
             lock (radars)
@@ -177,56 +174,6 @@ namespace NsrRadarSdk
         internal TargetDetectDelegate TargetHandlers()
         {
             return TargetDetect;
-        }
-
-        internal static byte[] Frame(byte addr, byte cmd, byte[] payload)
-        {
-            byte[] frame = new byte[8 + payload.Length];
-            frame[0] = 0xA5;
-            frame[1] = 0x5A;
-            frame[2] = 0x10;
-            frame[3] = addr;
-            frame[4] = cmd;
-            frame[5] = (byte)payload.Length;
-            frame[6] = (byte)(payload.Length >> 8);
-            payload.CopyTo(frame, 7);
-            for (int i = 2; i < frame.Length - 1; i++)
-                frame[frame.Length - 1] += frame[i];
-            return frame;
-        }
-
-        internal static byte[] Payload(byte[] frame)
-        {
-            return frame.Skip(7).Take(frame.Length - 8).ToArray();
-        }
-
-        /// <summary>Takes the whole frames with a right sum off the front of buffer; bytes of a frame not yet complete stay.</summary>
-        internal static List<byte[]> Take(List<byte> buffer)
-        {
-            List<byte[]> frames = new List<byte[]>();
-            while (buffer.Count >= 8)
-            {
-                int length = 8 + buffer[5] + (buffer[6] << 8);
-                if (buffer[0] != 0xA5 || buffer[1] != 0x5A)
-                {
-                    buffer.RemoveAt(0);
-                    continue;
-                }
-                if (buffer.Count < length)
-                    break;
-                byte[] frame = buffer.GetRange(0, length).ToArray();
-                byte sum = 0;
-                for (int i = 2; i < length - 1; i++)
-                    sum += frame[i];
-                if (sum != frame[length - 1])
-                {
-                    buffer.RemoveAt(0);
-                    continue;
-                }
-                frames.Add(frame);
-                buffer.RemoveRange(0, length);
-            }
-            return frames;
         }
     }
 
@@ -352,7 +299,7 @@ namespace NsrRadarSdk
         /// <summary>Sends a command and waits (Timeout) for the radar's answer to it; null when none came or sending failed.</summary>
         private byte[] Ask(byte cmd, byte[] payload, bool wait = true)
         {
-            byte[] frame = NsrSdk.Frame(0xFF, cmd, payload);
+            byte[] frame = NsrFrame.Build(0xFF, cmd, payload);
             lock (answers)
             {
                 answers[cmd] = null;
@@ -383,8 +330,6 @@ namespace NsrRadarSdk
             client.ReceiveTimeout = 250;
             while (tcp == client)
             {
-                if (Missed())
-                    SetOnline(false);
                 int n;
                 try
                 {
@@ -404,7 +349,7 @@ namespace NsrRadarSdk
                     return;
                 }
                 buffer.AddRange(chunk.Take(n));
-                foreach (byte[] frame in NsrSdk.Take(buffer))
+                foreach (byte[] frame in NsrFrame.Take(buffer))
                 {
                     try
                     {
@@ -421,7 +366,7 @@ namespace NsrRadarSdk
         internal void Handle(byte[] frame)
         {
             Heard();
-            byte[] payload = NsrSdk.Payload(frame);
+            byte[] payload = NsrFrame.Payload(frame);
             if (frame[4] == 0x09)
             {
                 RvsTarget[] targets = new RvsTarget[payload[0] | payload[1] << 8];
@@ -462,16 +407,7 @@ namespace NsrRadarSdk
         internal void Heard()
         {
             LastHeard = DateTime.Now;
-            MissHeartCount = 0;
             SetOnline(true);
-        }
-
-        /// <summary>Counts a missed heartbeat for each heartbeat period without a word; true from the third.</summary>
-        internal bool Missed()
-        {
-            if (linked && HeartTime > 0 && (DateTime.Now - LastHeard).TotalSeconds > HeartTime * (MissHeartCount + 1))
-                MissHeartCount++;
-            return linked && MissHeartCount >= 3;
         }
 
         internal void SetOnline(bool online)

@@ -1,13 +1,12 @@
 // Stand-in for a CAN radar (CAR70, CAR28F, MR72 over CAN) on the CAN bus stand-in: UDP on
 // 127.0.0.1, one frame a datagram (layout at the top of stubs/native/ControlCAN.c), the adapter
-// on port P, the radar on P + 1. It carries a Radar's messages at its own bit rate and hears only
+// on port 17200, the radar on 17201. It sends a frame every 100 ms and carries a Radar's messages at its own bit rate and hears only
 // frames sent at that rate. Besides the Radar's own messages it answers the commands (byte 0 with
 // bit 2 set) sent to 0x200 + its address: 0x84 version (answered on 0x400 + address), 0x8C new
 // CAN baud rate (byte 1: 0 125K, 1 250K, 2 500K, 3 1M), 0xFF store it, 0x85 restart (at the
 // stored rate). Writes to another address are not for it. It prints every frame it hears.
-// Options: --can <bit rate> (the part runs only with it, e.g. 500000), --can-port <P> (environment
-// CANBUS_PORT, else 17200), --can-id <address 0-7> (0), --interval <ms between frames> (100), and
-// the Radar's options (--model, --type, --frames).
+// Options: --can <bit rate> (the part runs only with it, e.g. 500000), --can-id <address 0-7> (0),
+// and the Radar's options (--model, --type, --frames).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -20,6 +19,7 @@ namespace RadarStandIn
     public class CanRadar
     {
         private static readonly int[] Rates = { 125000, 250000, 500000, 1000000 };
+        private const int Port = 17200, Interval = 100;
 
         /// <summary>The bit rate the radar runs at.</summary>
         public int Bitrate;
@@ -27,19 +27,17 @@ namespace RadarStandIn
         public readonly List<Message> Received = new List<Message>();
 
         private readonly Radar radar;
-        private readonly int interval;
         private readonly UdpClient udp;
         private readonly IPEndPoint adapter;
         private volatile bool stopped;
         private int address, pendingRate = -1, storedRate = -1;
 
-        public CanRadar(Radar radar, int bitrate, int port, int id, int interval)
+        public CanRadar(Radar radar, int bitrate, int id)
         {
             this.radar = radar;
-            this.interval = interval;
             Bitrate = bitrate;
-            adapter = new IPEndPoint(IPAddress.Loopback, port);
-            udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, port + 1));
+            adapter = new IPEndPoint(IPAddress.Loopback, Port);
+            udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, Port + 1));
             // The radar's ID, set as a configuration write sets it.
             address = (radar.Receive(new Message(0x200, new byte[] { 0x02, 0, 0, 0, (byte)id, 0, 0, 0 }))[0].Id >> 4) & 0x0F;
         }
@@ -50,12 +48,10 @@ namespace RadarStandIn
             string rate = Program.Arg(args, "--can", null);
             if (rate == null)
                 return null;
-            int port = int.Parse(Program.Arg(args, "--can-port", Environment.GetEnvironmentVariable("CANBUS_PORT") ?? "17200"));
-            CanRadar can = new CanRadar(Radar.FromArgs(args, true), int.Parse(rate), port,
-                int.Parse(Program.Arg(args, "--can-id", "0")), int.Parse(Program.Arg(args, "--interval", "100")));
+            CanRadar can = new CanRadar(Radar.FromArgs(args, true), int.Parse(rate), int.Parse(Program.Arg(args, "--can-id", "0")));
             new Thread(can.Listen) { IsBackground = true }.Start();
             new Thread(can.Talk) { IsBackground = true }.Start();
-            Program.Log("CAN " + can.radar.Model + " (type " + can.radar.Type + ", address " + can.address + ") at " + rate + " bit/s on UDP " + (port + 1) + ", adapter on " + port);
+            Program.Log("CAN " + can.radar.Model + " (type " + can.radar.Type + ", address " + can.address + ") at " + rate + " bit/s on UDP " + (Port + 1) + ", adapter on " + Port);
             return can;
         }
 
@@ -69,7 +65,7 @@ namespace RadarStandIn
         {
             while (!stopped)
             {
-                Thread.Sleep(interval);
+                Thread.Sleep(Interval);
                 Send(radar.NextFrame());
             }
         }

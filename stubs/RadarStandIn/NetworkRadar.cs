@@ -1,13 +1,13 @@
 // Stand-in for the network radar (a device that can't be had here). It answers the frames of the
 // SDK and of the program (frame table at the top of stubs/NsrRadarSdk/NsrSdk.cs) on UDP 8100,
 // TCP 50000 and UDP 7773 (address changes only; it never listens on TCP 7773), all bound to its
-// own address; it announces itself to the SDK's port every second, and sends heartbeats and the
-// targets of a text file, frame after frame and from the top again, to each linked client. Its
-// settings stay in memory while it runs, so a Read shows what an Apply wrote; an address change
-// moves it to the new address. It prints every command it receives.
-// Options: --nsr-ip 127.0.0.1   --nsr-type 0 (0 NSR100/SP100 on UDP, 1 100W, 2 300W, 3 150 on TCP)
-//          --nsr-targets nsr_targets.txt (format in that file)   --nsr-period 100 (ms a frame)
-//          --nsr-announce 127.0.0.1:9000   --nsr-range 50 (metres; corners beyond it are refused)
+// own address (127.0.0.1 at start); it announces itself to the SDK's port (127.0.0.1:9000) every
+// second, and sends heartbeats and the targets of a text file, a frame every 100 ms and from the
+// top again, to each linked client. Its settings stay in memory while it runs, so a Read shows
+// what an Apply wrote; corners beyond 50 m are refused; an address change moves it to the new
+// address. It prints every command it receives.
+// Options: --nsr-type 0 (0 NSR100/SP100 on UDP, 1 100W, 2 300W, 3 150 on TCP)
+//          --nsr-targets nsr_targets.txt (format in that file)
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -17,12 +17,13 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using NsrRadarSdk;
 
 namespace RadarStandIn
 {
     public class NetworkRadar
     {
-        public IPAddress Ip;
+        public IPAddress Ip = IPAddress.Loopback;
         public byte Type;
         public byte Address = 0x01;
         public byte Heart = 5;
@@ -44,10 +45,10 @@ namespace RadarStandIn
             }
         }
 
+        private const int Period = 100;
+        private const float Range = 50;
+        private static readonly IPEndPoint AnnounceTo = new IPEndPoint(IPAddress.Loopback, 9000);
         private readonly string targetFile;
-        private readonly int period;
-        private readonly IPEndPoint announceTo;
-        private readonly float range;
         private readonly Dictionary<string, Action<byte[]>> clients = new Dictionary<string, Action<byte[]>>();
         private readonly List<TcpClient> connections = new List<TcpClient>();
         private UdpClient data, change;
@@ -57,13 +58,8 @@ namespace RadarStandIn
 
         private NetworkRadar(string[] args)
         {
-            Ip = IPAddress.Parse(Program.Arg(args, "--nsr-ip", "127.0.0.1"));
             Type = byte.Parse(Program.Arg(args, "--nsr-type", "0"));
             targetFile = Program.Arg(args, "--nsr-targets", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "nsr_targets.txt"));
-            period = int.Parse(Program.Arg(args, "--nsr-period", "100"));
-            string[] to = Program.Arg(args, "--nsr-announce", "127.0.0.1:9000").Split(':');
-            announceTo = new IPEndPoint(IPAddress.Parse(to[0]), int.Parse(to[1]));
-            range = float.Parse(Program.Arg(args, "--nsr-range", "50"), CultureInfo.InvariantCulture);
         }
 
         public static NetworkRadar Start(string[] args)
@@ -71,7 +67,7 @@ namespace RadarStandIn
             NetworkRadar radar = new NetworkRadar(args);
             radar.Bind();
             new Thread(radar.Talk) { IsBackground = true }.Start();
-            Program.Log("network radar type " + radar.Type + " at " + radar.Ip + " (UDP 8100, TCP 50000, UDP 7773), announcing to " + radar.announceTo + ", targets from " + radar.targetFile);
+            Program.Log("network radar type " + radar.Type + " at " + radar.Ip + " (UDP 8100, TCP 50000, UDP 7773), announcing to " + AnnounceTo + ", targets from " + radar.targetFile);
             return radar;
         }
 
@@ -176,22 +172,11 @@ namespace RadarStandIn
         /// <summary>Takes the whole frames off the front of buffer and carries them out; bytes that start no frame with a right sum are dropped.</summary>
         private void Received(List<byte> buffer, string who, Action<byte[]> reply)
         {
-            while (buffer.Count >= 8)
+            foreach (byte[] frame in NsrFrame.Take(buffer))
             {
-                int length = 8 + buffer[5] + (buffer[6] << 8);
-                if (buffer[0] != 0xA5 || buffer[1] != 0x5A || (buffer.Count >= length && Sum(buffer.Take(length - 1)) != buffer[length - 1]))
-                {
-                    Program.Log("network radar: " + who + " byte " + buffer[0].ToString("X2") + " dropped (no frame with a right sum starts there)");
-                    buffer.RemoveAt(0);
-                    continue;
-                }
-                if (buffer.Count < length)
-                    return;
-                byte[] frame = buffer.GetRange(0, length).ToArray();
-                buffer.RemoveRange(0, length);
                 try
                 {
-                    Command(frame[4], frame.Skip(7).Take(length - 8).ToArray(), who, reply);
+                    Command(frame[4], NsrFrame.Payload(frame), who, reply);
                 }
                 catch (Exception ex)
                 {
@@ -236,8 +221,8 @@ namespace RadarStandIn
                     break;
                 case 0x06:
                     float[] corners = Enumerable.Range(0, 8).Select(i => BitConverter.ToSingle(p, i * 4)).ToArray();
-                    bool inside = Enumerable.Range(0, 4).All(i => Math.Abs(corners[i * 2]) <= range && corners[i * 2 + 1] >= 0 && corners[i * 2 + 1] <= range);
-                    Program.Log(said + "corners " + string.Join(" ", corners) + " " + (inside ? "set" : "refused (beyond " + range + " m)"));
+                    bool inside = Enumerable.Range(0, 4).All(i => Math.Abs(corners[i * 2]) <= Range && corners[i * 2 + 1] >= 0 && corners[i * 2 + 1] <= Range);
+                    Program.Log(said + "corners " + string.Join(" ", corners) + " " + (inside ? "set" : "refused (beyond " + Range + " m)"));
                     if (inside)
                         Corners = corners;
                     reply(Frame(0x06, (byte)(inside ? 0 : 1)));
@@ -313,7 +298,7 @@ namespace RadarStandIn
                     byte[] frame = Frame(0x01, payload);
                     try
                     {
-                        change?.Send(frame, frame.Length, announceTo);
+                        change?.Send(frame, frame.Length, AnnounceTo);
                     }
                     catch (Exception)
                     {
@@ -331,7 +316,7 @@ namespace RadarStandIn
                     ToClients(frames[next]);
                     next = (next + 1) % frames.Count;
                 }
-                Thread.Sleep(period);
+                Thread.Sleep(Period);
             }
         }
 
@@ -398,15 +383,7 @@ namespace RadarStandIn
 
         private byte[] Frame(byte cmd, params byte[] payload)
         {
-            byte[] frame = new byte[] { 0xA5, 0x5A, 0x10, Address, cmd, (byte)payload.Length, (byte)(payload.Length >> 8) }.Concat(payload).Concat(new byte[1]).ToArray();
-            frame[frame.Length - 1] = Sum(frame.Take(frame.Length - 1));
-            return frame;
-        }
-
-        /// <summary>Low byte of the sum of the bytes from byte 2 on.</summary>
-        private static byte Sum(IEnumerable<byte> frame)
-        {
-            return (byte)frame.Skip(2).Sum(b => b);
+            return NsrFrame.Build(Address, cmd, payload);
         }
     }
 }

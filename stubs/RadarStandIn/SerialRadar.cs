@@ -1,8 +1,8 @@
 // Stand-in for a serial radar (SP15, NRA15, MR72 over COM) on the far end of a socat pty pair:
-// carries a Radar's messages in the serial framing AA AA <id lo> <id hi> <8 bytes> 55 55.
-// Options: --serial <far end of the pair> (the part runs only with it), --interval <ms between
-// frames> (100), and the Radar's options. While the far end is missing (socat restarting after
-// the program closed its port) it waits for it and goes on with the same radar state.
+// carries a Radar's messages in the serial framing AA AA <id lo> <id hi> <8 bytes> 55 55, a frame
+// every 100 ms. Options: --serial <far end of the pair> (the part runs only with it), and the
+// Radar's options. While the far end is missing (socat restarting after the program closed its
+// port) it waits for it and goes on with the same radar state.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -14,17 +14,16 @@ namespace RadarStandIn
     public class SerialRadar
     {
         private readonly string path;
+        private const int Interval = 100;
         private readonly Radar radar;
-        private readonly int interval;
         private readonly object writeLock = new object();
         private volatile bool stopped;
         private FileStream writer;
 
-        public SerialRadar(string path, Radar radar, int interval)
+        public SerialRadar(string path, Radar radar)
         {
             this.path = path;
             this.radar = radar;
-            this.interval = interval;
         }
 
         /// <summary>Starts the serial radar given by the options, or nothing without --serial.</summary>
@@ -33,7 +32,7 @@ namespace RadarStandIn
             string path = Program.Arg(args, "--serial", null);
             if (path == null)
                 return null;
-            SerialRadar serial = new SerialRadar(path, Radar.FromArgs(args, false), int.Parse(Program.Arg(args, "--interval", "100")));
+            SerialRadar serial = new SerialRadar(path, Radar.FromArgs(args, false));
             serial.Start();
             Program.Log("serial " + serial.radar.Model + " (type " + serial.radar.Type + ") on " + path);
             return serial;
@@ -52,33 +51,19 @@ namespace RadarStandIn
 
         private void Run()
         {
-            while (!stopped)
+            Program.OnPty(path, () => stopped, (input, output) =>
             {
-                try
+                writer = output;
+                Thread reader = new Thread(() => Read(input)) { IsBackground = true };
+                reader.Start();
+                // The first frame waits an interval, so what the program wrote on opening
+                // is answered first.
+                while (!stopped && reader.IsAlive)
                 {
-                    if (File.Exists(path))
-                    {
-                        using (FileStream input = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1))
-                        using (writer = new FileStream(path, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1))
-                        {
-                            Thread reader = new Thread(() => Read(input)) { IsBackground = true };
-                            reader.Start();
-                            // The first frame waits an interval, so what the program wrote on opening
-                            // is answered first.
-                            while (!stopped && reader.IsAlive)
-                            {
-                                Thread.Sleep(interval);
-                                Send(radar.NextFrame());
-                            }
-                        }
-                    }
+                    Thread.Sleep(Interval);
+                    Send(radar.NextFrame());
                 }
-                catch (Exception)
-                {
-                    // The pty went away under a write: wait for the next one.
-                }
-                Thread.Sleep(10);
-            }
+            });
         }
 
         /// <summary>Reads frames until the pty goes away; logs and applies each message, sends the answers.</summary>

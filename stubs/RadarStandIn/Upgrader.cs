@@ -46,25 +46,7 @@ namespace RadarStandIn
 
         private void Run()
         {
-            while (!stopped)
-            {
-                try
-                {
-                    if (File.Exists(path))
-                    {
-                        using (FileStream input = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1))
-                        using (FileStream output = new FileStream(path, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1))
-                        {
-                            Read(input, output);
-                        }
-                    }
-                }
-                catch (Exception)
-                {
-                    // The pty went away: wait for the next one.
-                }
-                Thread.Sleep(10);
-            }
+            Program.OnPty(path, () => stopped, Read);
         }
 
         /// <summary>Reads frames until the pty goes away and answers each one.</summary>

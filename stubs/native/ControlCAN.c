@@ -2,7 +2,7 @@
  * Stand-in for the USB-CAN adapter's native driver ("ControlCAN.dll"): the VCI_* functions that
  * NanoradarLib's Can_Functionl calls. The CAN bus is UDP on 127.0.0.1: the adapter's channel
  * binds port P and sends to port P + 1, where the radar stand-in (stubs/RadarStandIn/CanRadar.cs)
- * listens. P is the environment variable CANBUS_PORT, 17200 when unset.
+ * listens. P is 17200.
  *
  * One datagram carries one frame (little-endian):
  *   u32 bit rate, u32 id, u8 extended, u8 remote, u8 length, 8 data bytes   (19 bytes)
@@ -21,7 +21,6 @@
 #include <poll.h>
 #include <pthread.h>
 #include <stdint.h>
-#include <stdlib.h>
 #include <string.h>
 #include <sys/socket.h>
 #include <sys/time.h>
@@ -75,11 +74,7 @@ static void put32(uint8_t *p, uint32_t v)
     p[3] = v >> 24;
 }
 
-static int base_port(void)
-{
-    const char *s = getenv("CANBUS_PORT");
-    return s && atoi(s) > 0 ? atoi(s) : 17200;
-}
+#define BASE_PORT 17200
 
 /* Moves the frames waiting on the bus into the receive buffer (called with the lock held). */
 static void pump(void)
@@ -124,9 +119,9 @@ uint32_t VCI_OpenDevice(uint32_t type, uint32_t index, uint32_t reserved)
         memset(&self, 0, sizeof self);
         self.sin_family = AF_INET;
         self.sin_addr.s_addr = htonl(INADDR_LOOPBACK);
-        self.sin_port = htons(base_port());
+        self.sin_port = htons(BASE_PORT);
         peer = self;
-        peer.sin_port = htons(base_port() + 1);
+        peer.sin_port = htons(BASE_PORT + 1);
         if (bind(fd, (struct sockaddr *)&self, sizeof self) == 0)
         {
             started = 0;
