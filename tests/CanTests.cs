@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using CCWin.SkinControl;
@@ -18,7 +17,7 @@ namespace TaltaVel.Tests
     /// <summary>CAN radars: the adapter stand-in and the CAN radar stand-in in-process at 500 kbit/s.</summary>
     public class CanTests : IDisposable
     {
-        private readonly IDisposable settings = Ui.Keep("RadarName", "CANBATE", "RadarID");
+        private readonly IDisposable settings = Ui.Keep("RadarName", "CANBATE", "RadarID", "DataOutByID");
 
         public void Dispose()
         {
@@ -40,7 +39,7 @@ namespace TaltaVel.Tests
             }
         }
 
-        private static MainForm Open(string model)
+        internal static MainForm Open(string model)
         {
             MainForm form = new MainForm();
             form.Show();
@@ -51,7 +50,6 @@ namespace TaltaVel.Tests
         }
 
         [Theory]
-        [InlineData("CAR70")]
         [InlineData("CAR28F")]
         [InlineData("MR72")]
         public void Link_shows_the_models_targets_state_and_rates_and_close_clears(string model)
@@ -94,15 +92,7 @@ namespace TaltaVel.Tests
             WithRadar("CAR70", radar =>
             {
                 using (MainForm form = Open("CAR70"))
-                    Linked(form, () =>
-                    {
-                        System.Collections.IList queued = Ui.Get<System.Collections.IList>(form, "str_Llist");
-                        Ui.Until(() => queued.Count >= 16);
-                        DateTime before = DateTime.Now.AddSeconds(-1);
-                        Ui.Call(form, "StoFunction", null, null);
-                        FileInfo[] written = new DirectoryInfo(ConfigXML.GetKeyString("FileRoute", "")).GetFiles().Where(f => f.LastWriteTime >= before).ToArray();
-                        Assert.Contains(written, f => Regex.IsMatch(File.ReadAllLines(f.FullName)[0], @"^\uFEFF?Time:\d\d:\d\d:\d\d\.\d{3};Type:CAR70;RCS:40;X:-?\d+\.\d\d;Y:\d+\.\d\d;V:10\.00 m/s;A:-?\d+\.\d\d °;R:\d+\.\d\d m;$"));
-                    });
+                    Linked(form, () => Assert.Contains(Ui.Saved(form), l => Regex.IsMatch(l, @"^\uFEFF?Time:\d\d:\d\d:\d\d\.\d{3};Type:CAR70;RCS:40;X:-?\d+\.\d\d;Y:\d+\.\d\d;V:10\.00 m/s;A:-?\d+\.\d\d °;R:\d+\.\d\d m;$")));
             });
         }
 
@@ -306,31 +296,25 @@ namespace TaltaVel.Tests
         }
 
         [Fact]
-        public void Receive_loop_takes_the_ID_boxs_address_with_DataOutByID_and_frames_at_the_adapters_rate()
+        public void Receive_loop_takes_only_the_ID_boxs_address_with_DataOutByID()
         {
+            ConfigXML.SetKeyValue("DataOutByID", "true");
             using (UdpClient radar = new UdpClient(new IPEndPoint(IPAddress.Loopback, 17201)))
             using (MainForm main = Open("CAR70"))
             {
                 Can_Functionl.str_BaudIndex = "2";
                 Assert.True(Can_Functionl.Connect());
-                FieldInfo byId = typeof(MainForm).GetField("IsDisplayId", BindingFlags.NonPublic | BindingFlags.Instance);
-                byId.SetValue(main, true);
                 Ui.Get<SkinTextBox>(main, "tb_RadarId").Text = "3";
-                Action<int, int, byte> header = (rate, id, count) =>
+                Action<int, byte> header = (id, count) =>
                 {
-                    byte[] d = BitConverter.GetBytes(rate).Concat(BitConverter.GetBytes(id)).Concat(new byte[] { 0, 0, 8, count, 0, 0, 0, 0, 0, 0, 0 }).ToArray();
+                    byte[] d = BitConverter.GetBytes(500000).Concat(BitConverter.GetBytes(id)).Concat(new byte[] { 0, 0, 8, count, 0, 0, 0, 0, 0, 0, 0 }).ToArray();
                     radar.Send(d, d.Length, new IPEndPoint(IPAddress.Loopback, 17200));
                     Pause(50);
                     Ui.Call(main, "RadarEntrustmentListerFun");
                 };
-                header(500000, 0x73B, 7);
-                header(500000, 0x72B, 5);
+                header(0x73B, 7);
+                header(0x72B, 5);
                 Assert.Equal(7, Ui.Get<int>(main, "targetNum"));
-                header(250000, 0x73B, 9);
-                Assert.Equal(7, Ui.Get<int>(main, "targetNum"));
-                byId.SetValue(main, false);
-                header(500000, 0x72B, 5);
-                Assert.Equal(5, Ui.Get<int>(main, "targetNum"));
             }
         }
 

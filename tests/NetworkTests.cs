@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Concurrent;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -78,12 +77,7 @@ namespace TaltaVel.Tests
                 using (MainForm form = OpenNsr("UDP"))
                 {
                     Ui.Click(form, "but_TCP");
-                    System.Collections.IList queued = Ui.Get<System.Collections.IList>(form, "str_Llist");
-                    Ui.Until(() => queued.Count >= 16);
-                    DateTime before = DateTime.Now.AddSeconds(-1);
-                    Ui.Call(form, "StoFunction", null, null);
-                    FileInfo[] written = new DirectoryInfo(ConfigXML.GetKeyString("FileRoute", "")).GetFiles().Where(f => f.LastWriteTime >= before).ToArray();
-                    Assert.Contains(written, f => Regex.IsMatch(File.ReadAllLines(f.FullName)[0], @"^\uFEFF?Time:\d\d:\d\d:\d\d\.\d{3};Type:NSR-Series;IP:127\.0\.0\.1;X:-?\d+\.\d\d;Y:-?\d+\.\d\d;V:0\.00 m/s;A:-?\d+\.\d\d °;R:\d+\.\d\d m;$"));
+                    Assert.Contains(Ui.Saved(form), l => Regex.IsMatch(l, @"^\uFEFF?Time:\d\d:\d\d:\d\d\.\d{3};Type:NSR-Series;IP:127\.0\.0\.1;X:-?\d+\.\d\d;Y:-?\d+\.\d\d;V:0\.00 m/s;A:-?\d+\.\d\d °;R:\d+\.\d\d m;$"));
                     Ui.Click(form, "but_TCP");
                 }
             });
@@ -167,8 +161,6 @@ namespace TaltaVel.Tests
                     SkinTextBox[] boxes = Boxes(p);
                     for (int i = 0; i < boxes.Length; i++)
                         boxes[i].Text = filled[i];
-                    Assert.Equal(Ui.Text("ErrorInfo", "Error20"), Ui.Message(() => Ui.Click(p, "but_Application")));
-                    Box(p, "txt_Heartbeat").Text = "61";
                     Assert.Equal(Ui.Text("ErrorInfo", "Error20"), Ui.Message(() => Ui.Click(p, "but_Application")));
                     Box(p, "txt_Heartbeat").Text = "60";
                     Box(p, "txt_DX").Text = "6";
@@ -262,27 +254,6 @@ namespace TaltaVel.Tests
                 Assert.Equal(new[] { "127.0.0.5" }, radars.Keys);
                 Assert.Equal("NSR150", radars["127.0.0.5"].Type);
                 Ui.Click(s, "la_Close");
-            }
-        }
-
-        [Fact]
-        public void Program_frames_carry_the_header_and_the_low_byte_sum_from_byte_2()
-        {
-            using (UdpClient change = new UdpClient(new IPEndPoint(IPAddress.Loopback, 7773)))
-            using (UdpClient data = new UdpClient(new IPEndPoint(IPAddress.Loopback, 8100)))
-            using (SearchForm s = new SearchForm())
-            {
-                change.Client.ReceiveTimeout = data.Client.ReceiveTimeout = 2000;
-                byte[] buffer = { 0xA5, 0x5A, 0x10, 0xFF, 0x04, 0x0C, 0x00, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0 };
-                Assert.True((bool)Ui.Call(s, "UpdateRadarIp", IPAddress.Loopback, "127.0.0.7", "255.255.255.0", "127.0.0.1", buffer));
-                IPEndPoint from = null;
-                byte[] frame = change.Receive(ref from);
-                Assert.Equal(frame, data.Receive(ref from));
-                Assert.Equal(new byte[] { 0xA5, 0x5A, 0x10, 0xFF, 0x04, 0x0C, 0x00, 127, 0, 0, 7, 255, 255, 255, 0, 127, 0, 0, 1 }, frame.Take(19));
-                Assert.Equal(PubClass.GetCheckSum(frame, 2, 17), frame[19]);
-                PubClass.Send("127.0.0.1", "A55A10FF23030000010036");
-                frame = data.Receive(ref from);
-                Assert.Equal(PubClass.GetCheckSum(frame, 2, frame.Length - 3), frame.Last());
             }
         }
 

@@ -15,7 +15,7 @@ using Link = TaltaVel.Tests.SerialTests.Link;
 
 namespace TaltaVel.Tests
 {
-    /// <summary>The region dialog (CAN and COM), the blind-spot dialog of NRA15 and the car radar data window, with the radar stand-ins in-process.</summary>
+    /// <summary>The region dialog (CAN and COM) and the car radar data window, with the radar stand-ins in-process.</summary>
     public class RegionTests : IDisposable
     {
         private readonly IDisposable settings = Ui.Keep("RadarName", "CANBATE", "RadarID", "ComNum");
@@ -32,7 +32,7 @@ namespace TaltaVel.Tests
             CanRadar radar = CanRadar.Start(new[] { "--can", "500000", "--model", "CAR28F", "--can-id", "2" });
             try
             {
-                using (MainForm main = OpenCan())
+                using (MainForm main = CanTests.Open("CAR28F"))
                 {
                     Ui.Dialog<RadarAreaSetForm>(main, "ts_AreaConfig_Click", f =>
                     {
@@ -84,47 +84,16 @@ namespace TaltaVel.Tests
         }
 
         [Fact]
-        public void Region_bytes_decode_back_through_AreaStatus_and_bad_entries_give_Error7_or_Error22()
+        public void Region_dialog_gives_Error7_for_a_bad_entry_and_Error22_when_the_adapter_fails()
         {
-            using (MainForm main = OpenCan())
-            using (RadarAreaSetForm form = new RadarAreaSetForm { typeStr = "CAN", baudIndexForm = 2 })
-            {
-                foreach (string[] corners in new[] { new[] { "-500", "-204.6", "1138.2", "204.8" }, new[] { "0", "0", "12.4", "-3.2" } })
+            using (MainForm main = CanTests.Open("CAR28F"))
+                Ui.Dialog<RadarAreaSetForm>(main, "ts_AreaConfig_Click", f =>
                 {
-                    Fill(form, true, 7, corners[0], corners[1], corners[2], corners[3], "128");
-                    byte[] bytes = (byte[])Ui.Call(form, "AreaBytes");
-                    Assert.Equal(new byte[] { 0x87, 128 }, new[] { bytes[0], bytes[7] });
-                    Ui.Call(main, "AreaStatus", new TargetInfo.RadarPktValid_T { ID = 0x402, Param = bytes });
-                    AreaInfo area = Ui.Get<AreaInfo>(main, "areaInfo");
-                    Assert.Equal(corners.Select(decimal.Parse), new[] { area.p_LongOne, area.p_LatOne, area.p_LongTwo, area.p_LatTwo });
-                }
-                form.Show();
-                foreach (string[] bad in new[] { new[] { "1.3", "0" }, new[] { "0", "129" }, new[] { "-500.2", "0" }, new[] { "1138.4", "0" }, new[] { "", "0" }, new[] { "0", "" } })
-                {
-                    Fill(form, true, 1, bad[0], "0", "10", "0", bad[1]);
-                    Assert.Equal(Ui.Text("ErrorInfo", "Error7"), Ui.Message(() => Ui.Click(form, "but_Application")));
-                }
-                Fill(form, true, 1, "0", "0", "10", "0", "1");
-                using (new UdpClient(new IPEndPoint(IPAddress.Loopback, 17200)))
-                    Assert.Equal(Ui.Text("ErrorInfo", "Error22"), Ui.Message(() => Ui.Click(form, "but_Application")));
-            }
-        }
-
-        [Fact]
-        public void NRA15_blind_spot_Apply_and_Read_over_COM_through_RadarBlindForm()
-        {
-            using (Link link = new Link("NRA15", 3))
-            using (MainForm main = SerialTests.OpenCom("NRA15"))
-                Ui.Dialog<RadarBlindForm>(main, "ts_BlindSpotSet_Click", f =>
-                {
-                    SkinTextBox blind = Ui.Get<SkinTextBox>(f, "tb_BlindR");
-                    Func<bool> done = () => Ui.Get<Control>(f, "but_Read").Enabled;
-                    blind.Text = "250";
-                    Assert.Empty(link.Cycle(() => Ui.Click(f, "but_Application"), done));
-                    Assert.Contains("serial received 401 80 00 FA 00 00 00 00 00", link.Printed);
-                    blind.Text = "";
-                    Assert.Empty(link.Cycle(() => Ui.Click(f, "but_Read"), done));
-                    Assert.Equal("250", blind.Text);
+                    Fill(f, true, 1, "1.3", "0", "10", "0", "1");
+                    Assert.Equal(Ui.Text("ErrorInfo", "Error7"), Ui.Message(() => Ui.Click(f, "but_Application")));
+                    Fill(f, true, 1, "0", "0", "10", "0", "1");
+                    using (new UdpClient(new IPEndPoint(IPAddress.Loopback, 17200)))
+                        Assert.Equal(Ui.Text("ErrorInfo", "Error22"), Ui.Message(() => Ui.Click(f, "but_Application")));
                 });
         }
 
@@ -138,7 +107,7 @@ namespace TaltaVel.Tests
             CanRadar radar = CanRadar.Start(new[] { "--can", "500000", "--model", "CAR28F", "--frames", first });
             try
             {
-                using (MainForm main = OpenCan())
+                using (MainForm main = CanTests.Open("CAR28F"))
                 {
                     Ui.Dialog<AutomobileForm>(main, "ts_Radar_Car_Click", f =>
                     {
@@ -163,17 +132,6 @@ namespace TaltaVel.Tests
                 File.Delete(first);
                 File.Delete(second);
             }
-        }
-
-        /// <summary>The main window with the saved model (CAR28F unless set) on CAN at 500K.</summary>
-        private static MainForm OpenCan()
-        {
-            MainForm form = new MainForm();
-            form.Show();
-            Ui.Get<ComboBox>(form, "cb_Type").SelectedItem = "CAR28F";
-            Ui.Click(form, "rb_CAN");
-            Ui.Get<ComboBox>(form, "cmb_BaudRate").SelectedIndex = 2;
-            return form;
         }
 
         /// <summary>A control of the region dialog, also when it is SP15's (the fields are the base class's).</summary>

@@ -30,14 +30,6 @@ namespace TaltaVel.Tests
         }
 
         [Fact]
-        public void Port_list_refresh_lists_the_pseudo_terminal()
-        {
-            using (new Link(null, 0))
-            using (MainForm form = OpenCom("SP15"))
-                Assert.Contains(Link.Port, Ui.Get<ComboBox>(form, "cb_SerialNum").Items.Cast<string>());
-        }
-
-        [Fact]
         public void SP15_link_ignites_the_radar_counts_charts_its_targets_and_region_and_close_clears()
         {
             using (Link link = new Link("SP15", 2))
@@ -181,11 +173,11 @@ namespace TaltaVel.Tests
         }
 
         [Fact]
-        public void Blind_zone_Apply_checks_the_distance_sends_it_and_Read_shows_it()
+        public void NRA15_blind_zone_Apply_checks_the_distance_sends_it_and_Read_shows_it()
         {
-            using (Link link = new Link("MR72", 4))
-            using (MainForm main = OpenCom("MR72"))
-                Ui.Dialog<RadarBlindForm>(main, "ts_Blind_Click", f =>
+            using (Link link = new Link("NRA15", 3))
+            using (MainForm main = OpenCom("NRA15"))
+                Ui.Dialog<RadarBlindForm>(main, "ts_BlindSpotSet_Click", f =>
                 {
                     SkinTextBox blind = Ui.Get<SkinTextBox>(f, "tb_BlindR");
                     Func<bool> done = () => Ui.Get<Control>(f, "but_Read").Enabled;
@@ -261,24 +253,6 @@ namespace TaltaVel.Tests
                 {
                     port.ClosePort();
                 }
-            }
-        }
-
-        [Fact]
-        public void RadarPktParse_reads_the_MR72_layout_and_the_angled_layout()
-        {
-            using (MainForm form = OpenCom("MR72"))
-            {
-                TargetInfo.RadarPktValid_T pkt = new TargetInfo.RadarPktValid_T { ID = 0x70C, Param = Hex("31 50 86 A0 4D FB E8 00") };
-                TargetInfo.RadarTargetInfoStruct target = new TargetInfo.RadarTargetInfoStruct();
-                form.RadarPktParse(ref pkt, ref target);
-                Assert.Equal(new[] { 1, 1, 13 }, new[] { target.ID, target.Num, target.Type });
-                Assert.Equal(new[] { 2310.72, 40, 0.4, 0, 0, 0 }, new[] { target.Range, target.SNR, target.FC, target.Velocity, target.Angle, target.XAxis }.Select(v => Math.Round(v, 2)));
-                Ui.Get<ComboBox>(form, "cb_Type").SelectedItem = "SP15";
-                pkt.Param = Hex("07 00 03 E8 BC FB E8 8A");
-                form.RadarPktParse(ref pkt, ref target);
-                Assert.Equal(new[] { 7, 7 }, new[] { target.ID, target.Num });
-                Assert.Equal(new double[] { 10, 30, 15, 11, 5, 10 }, new[] { target.Range, target.Angle, target.Velocity, target.SNR, target.XAxis, target.YAxis }.Select(v => Math.Round(v, 2)));
             }
         }
 

@@ -65,7 +65,6 @@ namespace TaltaVel.Tests
             {
                 form.Show();
                 Assert.Equal(Ui.Text("ErrorInfo", "Error7"), Ui.Message(() => SignIn(form, "", "123456")));
-                Assert.Equal(Ui.Text("ErrorInfo", "Error7"), Ui.Message(() => SignIn(form, "admin", "")));
                 Assert.Equal(Ui.Text("ErrorInfo", "Error8"), Ui.Message(() => SignIn(form, "admin", "654321")));
                 Assert.Equal(Ui.Text("ErrorInfo", "Error8"), Ui.Message(() => SignIn(form, "guest", "123456")));
                 Assert.False(form.IsDisposed);

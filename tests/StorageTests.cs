@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Windows.Forms;
 using CCWin.SkinControl;
 using NanoradarLib;
 using Xunit;
@@ -12,15 +11,6 @@ namespace TaltaVel.Tests
 {
     public class StorageTests
     {
-        /// <summary>Opens System → Data Storage as the menu does; fill works on the dialog while it is up.</summary>
-        private static void Storage(MainForm main, Action<Form> fill)
-        {
-            Ui.Run(() => Ui.Call(main, "ts_System_Save_Click", null, EventArgs.Empty), form =>
-            {
-                if (form is SaveSettingsForm) fill(form);
-            });
-        }
-
         [Fact]
         public void Data_storage_applies_at_once_and_refuses_a_bad_size()
         {
@@ -34,7 +24,7 @@ namespace TaltaVel.Tests
                     main.Show();
                     List<TargetInfo.RadarTargetInfoStruct> queue = Ui.Get<List<TargetInfo.RadarTargetInfoStruct>>(main, "str_Llist");
                     string error = null, zero = null, done = null;
-                    Storage(main, form =>
+                    Ui.Dialog<SaveSettingsForm>(main, "ts_System_Save_Click", form =>
                     {
                         Ui.Get<SkinCheckBox>(form, "chb_TargetData").Checked = true;
                         Ui.Get<SkinTextBox>(form, "txt_FileRoute").Text = folder;
@@ -59,7 +49,7 @@ namespace TaltaVel.Tests
 
                     // Opened again it shows what was applied; saving turned off stops the files at once.
                     string shown = null;
-                    Storage(main, form =>
+                    Ui.Dialog<SaveSettingsForm>(main, "ts_System_Save_Click", form =>
                     {
                         shown = Ui.Get<SkinTextBox>(form, "txt_FileRoute").Text + "|" + Ui.Get<SkinTextBox>(form, "txt_FileSize").Text;
                         Ui.Get<SkinCheckBox>(form, "chb_TargetData").Checked = false;

@@ -88,6 +88,20 @@ namespace TaltaVel.Tests
             }
         }
 
+        /// <summary>
+        /// Waits for 16 queued target records of the open link, runs the storage timer's tick and
+        /// returns the first line of each file it wrote under FileRoute.
+        /// </summary>
+        public static string[] Saved(MainForm form)
+        {
+            System.Collections.IList queued = Get<System.Collections.IList>(form, "str_Llist");
+            Until(() => queued.Count >= 16);
+            DateTime before = DateTime.Now.AddSeconds(-1);
+            Call(form, "StoFunction", null, null);
+            return new System.IO.DirectoryInfo(ConfigXML.GetKeyString("FileRoute", "")).GetFiles().Where(f => f.LastWriteTime >= before)
+                .Select(f => System.IO.File.ReadAllLines(f.FullName)[0]).ToArray();
+        }
+
         /// <summary>A private field of the form (its controls are fields).</summary>
         public static T Get<T>(object owner, string name)
         {
