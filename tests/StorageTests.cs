@@ -23,21 +23,17 @@ namespace TaltaVel.Tests
                 {
                     main.Show();
                     List<TargetInfo.RadarTargetInfoStruct> queue = Ui.Get<List<TargetInfo.RadarTargetInfoStruct>>(main, "str_Llist");
-                    string error = null, zero = null, done = null;
                     Ui.Dialog<SaveSettingsForm>(main, "ts_System_Save_Click", form =>
                     {
                         Ui.Get<SkinCheckBox>(form, "chb_TargetData").Checked = true;
                         Ui.Get<SkinTextBox>(form, "txt_FileRoute").Text = folder;
                         Ui.Get<SkinTextBox>(form, "txt_FileSize").Text = "3x";
-                        error = Ui.Message(() => Ui.Click(form, "but_Application"));
+                        Assert.Equal(Ui.Text("ErrorInfo", "Error7"), Ui.Message(() => Ui.Click(form, "but_Application")));
                         Ui.Get<SkinTextBox>(form, "txt_FileSize").Text = "0";
-                        zero = Ui.Message(() => Ui.Click(form, "but_Application"));
+                        Assert.Equal(Ui.Text("ErrorInfo", "Error7"), Ui.Message(() => Ui.Click(form, "but_Application")));
                         Ui.Get<SkinTextBox>(form, "txt_FileSize").Text = "3";
-                        done = Ui.Message(() => Ui.Click(form, "but_Application"));
+                        Assert.Equal(Ui.Text("ErrorInfo", "Error15"), Ui.Message(() => Ui.Click(form, "but_Application")));
                     });
-                    Assert.Equal(Ui.Text("ErrorInfo", "Error7"), error);
-                    Assert.Equal(Ui.Text("ErrorInfo", "Error7"), zero);
-                    Assert.Equal(Ui.Text("ErrorInfo", "Error15"), done);
 
                     // The storage timer's tick writes the queued records in files of FileSize records
                     // (a link's Connect creates the folder first).
@@ -48,14 +44,12 @@ namespace TaltaVel.Tests
                     Assert.Equal(3, File.ReadAllLines(file).Length);
 
                     // Opened again it shows what was applied; saving turned off stops the files at once.
-                    string shown = null;
                     Ui.Dialog<SaveSettingsForm>(main, "ts_System_Save_Click", form =>
                     {
-                        shown = Ui.Get<SkinTextBox>(form, "txt_FileRoute").Text + "|" + Ui.Get<SkinTextBox>(form, "txt_FileSize").Text;
+                        Assert.Equal(folder + Path.DirectorySeparatorChar + "|3", Ui.Get<SkinTextBox>(form, "txt_FileRoute").Text + "|" + Ui.Get<SkinTextBox>(form, "txt_FileSize").Text);
                         Ui.Get<SkinCheckBox>(form, "chb_TargetData").Checked = false;
                         Ui.Message(() => Ui.Click(form, "but_Application"));
                     });
-                    Assert.Equal(folder + Path.DirectorySeparatorChar + "|3", shown);
                     Assert.Equal("false", ConfigXML.GetKeyString("TargetData", null));
                     queue.AddRange(Enumerable.Repeat(new TargetInfo.RadarTargetInfoStruct(), 4));
                     Ui.Call(main, "StoFunction", null, null);

@@ -1,10 +1,11 @@
 // Stand-in for a CAN radar (CAR70, CAR28F, MR72 over CAN) on the CAN bus stand-in: UDP on
 // 127.0.0.1, one frame a datagram (layout at the top of stubs/native/ControlCAN.c), the adapter
-// on port 17200, the radar on 17201. It sends a frame every 100 ms and carries a Radar's messages at its own bit rate and hears only
-// frames sent at that rate. Besides the Radar's own messages it answers the commands (byte 0 with
-// bit 2 set) sent to 0x200 + its address: 0x84 version (answered on 0x400 + address), 0x8C new
-// CAN baud rate (byte 1: 0 125K, 1 250K, 2 500K, 3 1M), 0xFF store it, 0x85 restart (at the
-// stored rate). Writes to another address are not for it. It prints every frame it hears.
+// on port 17200, the radar on 17201. It carries a Radar's messages, a frame every 100 ms, at its
+// own bit rate and hears only frames sent at that rate. Besides the Radar's own messages it
+// answers the commands (byte 0 with bit 2 set) sent to 0x200 + its address: 0x84 version
+// (answered on 0x400 + address), 0x8C new CAN baud rate (byte 1: 0 125K, 1 250K, 2 500K, 3 1M),
+// 0xFF store it, 0x85 restart (at the stored rate). Writes to another address are not for it. It
+// prints every frame it hears.
 // Options: --can <bit rate> (the part runs only with it, e.g. 500000), --can-id <address 0-7> (0),
 // and the Radar's options (--model, --type, --frames).
 using System;
