@@ -9,9 +9,9 @@ namespace TaltaVel
         public CameraPreview.DataInput mainInput;//海康相机实体
         IntPtr str_logon = System.IntPtr.Zero;
         CameraPreview cp = new CameraPreview();
-        static int str_userID = 0;//用户ID
+        int str_userID = 0;//用户ID
         public Camera_DAHUA.DataInput mainDaInput;//大华相机实体
-        static int str_lRealHandle = 0;
+        int str_lRealHandle = 0;
         public CameraForm()
         {
             InitializeComponent();
@@ -43,9 +43,8 @@ namespace TaltaVel
                     }
                     else
                     {
-                        // The user ID and real-time handle are kept for l_Close_Click to stop the
-                        // stream. These fields are static, so every CameraForm instance shares
-                        // them.
+                        // The user ID and real-time handle are kept for l_Close_Click to stop this
+                        // window's stream.
                         str_userID = cp.m_lUserID;
                         str_lRealHandle = cp.m_lRealHandle;
                     }

@@ -104,32 +104,37 @@ namespace TaltaVel
                     return;
                 }
 
-                // A role other than these three saves nothing, yet still reaches the success
-                // message and sets str_Restart.
+                // Each role keeps its own password. A role other than these three saves none, yet
+                // still reaches the success message and sets str_Restart.
                 switch (UserInfo.GetInstance().Userbm_Info)
                 {
                     case "admin":
                         // Only the saved value is trimmed. The checks above compare the text
                         // exactly as typed.
-                        ConfigXML.SetKeyValue("txtPass", SpecDisClass.AESEncrypt(txt_NPass.Text.Trim()));
+                        ConfigXML.SetKeyValue("adminPass", SpecDisClass.AESEncrypt(txt_NPass.Text.Trim()));
                         break;
                     case "man":
-                        ConfigXML.SetKeyValue("txtPass", SpecDisClass.AESEncrypt(txt_NPass.Text.Trim()));
+                        ConfigXML.SetKeyValue("manPass", SpecDisClass.AESEncrypt(txt_NPass.Text.Trim()));
                         break;
                     case "test":
-                        ConfigXML.SetKeyValue("txtPass", SpecDisClass.AESEncrypt(txt_NPass.Text.Trim()));
+                        ConfigXML.SetKeyValue("testPass", SpecDisClass.AESEncrypt(txt_NPass.Text.Trim()));
                         break;
                 }
+                // The sign-in window fills in the new password when it remembers the password.
+                ConfigXML.SetKeyValue("txtPass", SpecDisClass.AESEncrypt(txt_NPass.Text.Trim()));
 
                 MessageBox.Show(MultiLanguage.LanguageText("ErrorInfo", "Error15"), MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 // Set only after a successful change. It stays 0 if the dialog is closed with × or
-                // an exception is swallowed below.
+                // saving fails below.
                 str_Restart = 1;
 
                 this.Close();
             }
-            catch (Exception){ }
+            catch (Exception)
+            {
+                MessageBox.Show(MultiLanguage.LanguageText("ErrorInfo", "Error14"), MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
     }

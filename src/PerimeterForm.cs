@@ -142,11 +142,16 @@ namespace TaltaVel
                     }
                 }
 
-                // Returning here skips the teardown. The object stays in str_sRadar, is reused on
-                // the next click, and is released by ts_Close.
+                // A connection this form opened and that failed is dropped, so the next click
+                // connects anew.
                 if (str_sRadar.Online == false)
                 {
                     MessageBox.Show(MultiLanguage.LanguageText("ErrorInfo", "Error18"), MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    if (str_RadarSate == false)
+                    {
+                        NsrRadarSdk.NsrSdk.Instance.CleanUp();
+                        str_sRadar = null;
+                    }
                     return;
                 }
 
@@ -198,8 +203,8 @@ namespace TaltaVel
                     return;
                 }
                 // The range check runs before the byte cast when sending, so the cast cannot wrap:
-                // 300 would otherwise go out as 44. Empty or non-numeric text makes int.Parse
-                // throw, and the catch ends the click with no message.
+                // 300 would otherwise go out as 44. Text that is not a number, such as a lone
+                // minus sign, makes the parses throw, and the catch answers Error7.
                 if (int.Parse(txt_Heartbeat.Text) <= 0 || int.Parse(txt_Heartbeat.Text) > 60)
                 {
                     MessageBox.Show(MultiLanguage.LanguageText("ErrorInfo", "Error20"), MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -246,6 +251,11 @@ namespace TaltaVel
                 if (str_sRadar.Online == false)
                 {
                     MessageBox.Show(MultiLanguage.LanguageText("ErrorInfo", "Error18"), MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    if (str_RadarSate == false)
+                    {
+                        NsrRadarSdk.NsrSdk.Instance.CleanUp();
+                        str_sRadar = null;
+                    }
                     return;
                 }
 
@@ -261,6 +271,10 @@ namespace TaltaVel
                     NsrRadarSdk.NsrSdk.Instance.CleanUp();
                     str_sRadar = null;
                 }
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show(MultiLanguage.LanguageText("ErrorInfo", "Error7"), MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception) { return; }
         }

@@ -86,16 +86,16 @@ namespace TaltaVel
 		public static string str_Key = "CSM_PASSWORD_PLACEHOLDER\0";
 
 		/// <summary>
-		/// Pack = 1 removes padding between the int and the 8-byte array; changing field order or
-		/// size breaks marshalling.
+		/// Pack = 1 removes padding between the int and the 8-byte buffer; changing field order or
+		/// size breaks marshalling. The buffer is fixed, so the struct is blittable and can be a
+		/// return value.
 		/// </summary>
 		[StructLayout(LayoutKind.Sequential, Pack = 1)]
-		public struct VER_TYPE
+		public unsafe struct VER_TYPE
 		{
 			public int version;
 
-			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 8)]
-			public byte[] str;
+			public fixed byte str[8];
 		}
 	}
 }

@@ -107,6 +107,8 @@ namespace TaltaVel
             NsrSdk.Instance.Init(9000, true);
             NsrSdk.Instance.Timeout = 3000;
             NsrSdk.Instance.StartReceiveBroadcast(RadarBroadcast);
+            // Taken off first, so a search started again does not subscribe the form twice.
+            NsrSdk.Instance.RadarOnlineStateChanged -= _manager_RadarConnect;
             NsrSdk.Instance.RadarOnlineStateChanged += _manager_RadarConnect;
         }
 
@@ -200,9 +202,10 @@ namespace TaltaVel
         {
             try
             {
-                // Only the IP box is checked here. A bad mask or gateway makes IPAddress.Parse
-                // throw further down, and the click ends in the empty catch.
-                if (string.IsNullOrEmpty(txt_IP.Text) || !PubClass.IsIP(txt_IP.Text.Trim()))
+                // The IP, mask and gateway boxes must each hold an address before anything is sent.
+                if (string.IsNullOrEmpty(txt_IP.Text) || !PubClass.IsIP(txt_IP.Text.Trim())
+                    || string.IsNullOrEmpty(txt_Subnet.Text) || !PubClass.IsIP(txt_Subnet.Text.Trim())
+                    || string.IsNullOrEmpty(txt_Gateway.Text) || !PubClass.IsIP(txt_Gateway.Text.Trim()))
                 {
                     MessageBox.Show(MultiLanguage.LanguageText("ErrorInfo", "Error7"), MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     txt_IP.Focus();

@@ -193,37 +193,37 @@ namespace TaltaVel
                     this.txt_Name.Focus();
                     return;
                 }
-                if (this.txt_Name.Text.Trim().Equals("admin") && SpecDisClass.AESEncrypt(this.txt_PassWord.Text.Trim()).Equals(ConfigXML.GetKeyString("txtPass", "admin")))
+                if (this.txt_Name.Text.Trim().Equals("admin") && SpecDisClass.AESEncrypt(this.txt_PassWord.Text.Trim()).Equals(ConfigXML.GetKeyString("adminPass", "admin")))
                 {
                     UserInfo.GetInstance().Userbm_Info   = this.txt_Name.Text.Trim();
                     UserInfo.GetInstance().UserPass_Info = this.txt_PassWord.Text.Trim();
                     UserInfo.GetInstance().UserName_Info = "Administrators";
                     UserInfo.GetInstance().UserWork_Info = "9";
                     ConfigXML.SetKeyValue("txtName", this.txt_Name.Text);
-                    ConfigXML.SetKeyValue("txtPass", SpecDisClass.AESEncrypt(this.txt_PassWord.Text));
+                    ConfigXML.SetKeyValue("txtPass", SpecDisClass.AESEncrypt(this.txt_PassWord.Text.Trim()));
                     ConfigXML.SetKeyValue("RemPass", this.chb_Rem.Checked.ToString());
                     this.Close();
                     return;
                 }
-                else if (this.txt_Name.Text.Trim().Equals("man") && SpecDisClass.AESEncrypt(this.txt_PassWord.Text.Trim()).Equals(ConfigXML.GetKeyString("txtPass", "man")))
+                else if (this.txt_Name.Text.Trim().Equals("man") && SpecDisClass.AESEncrypt(this.txt_PassWord.Text.Trim()).Equals(ConfigXML.GetKeyString("manPass", "man")))
                 {
                     UserInfo.GetInstance().Userbm_Info   = this.txt_Name.Text.Trim();
                     UserInfo.GetInstance().UserPass_Info = this.txt_PassWord.Text.Trim();
                     UserInfo.GetInstance().UserName_Info = "Manager";
                     UserInfo.GetInstance().UserWork_Info = "6";
                     ConfigXML.SetKeyValue("txtName", this.txt_Name.Text);
-                    ConfigXML.SetKeyValue("txtPass", SpecDisClass.AESEncrypt(this.txt_PassWord.Text));
+                    ConfigXML.SetKeyValue("txtPass", SpecDisClass.AESEncrypt(this.txt_PassWord.Text.Trim()));
                     ConfigXML.SetKeyValue("RemPass", this.chb_Rem.Checked.ToString());
                     this.Close();
                 }
-                else if (this.txt_Name.Text.Trim().Equals("test") && SpecDisClass.AESEncrypt(this.txt_PassWord.Text.Trim()).Equals(ConfigXML.GetKeyString("txtPass", "test")))
+                else if (this.txt_Name.Text.Trim().Equals("test") && SpecDisClass.AESEncrypt(this.txt_PassWord.Text.Trim()).Equals(ConfigXML.GetKeyString("testPass", "test")))
                 {
                     UserInfo.GetInstance().Userbm_Info   = this.txt_Name.Text.Trim();
                     UserInfo.GetInstance().UserPass_Info = this.txt_PassWord.Text.Trim();
                     UserInfo.GetInstance().UserName_Info = "Operator";
                     UserInfo.GetInstance().UserWork_Info = "3";
                     ConfigXML.SetKeyValue("txtName", this.txt_Name.Text);
-                    ConfigXML.SetKeyValue("txtPass", SpecDisClass.AESEncrypt(this.txt_PassWord.Text));
+                    ConfigXML.SetKeyValue("txtPass", SpecDisClass.AESEncrypt(this.txt_PassWord.Text.Trim()));
                     ConfigXML.SetKeyValue("RemPass", this.chb_Rem.Checked.ToString());
                     this.Close();
                 }

@@ -72,7 +72,7 @@ namespace TaltaVel.Tests
         [Fact]
         public void Change_password_checks_its_boxes_then_saves_and_asks_for_a_restart()
         {
-            using (Ui.Keep("txtPass"))
+            using (Ui.Keep("txtName", "txtPass", "adminPass"))
             {
                 UserInfo.GetInstance().Userbm_Info = "admin";
                 UserInfo.GetInstance().UserPass_Info = "123456";
@@ -96,6 +96,15 @@ namespace TaltaVel.Tests
                 Assert.Equal(Ui.Text("ErrorInfo", "Error15"), Ui.Message(apply));
                 Assert.Equal(1, form.str_Restart);
                 Assert.Equal("abc", SpecDisClass.AESDecrypt(ConfigXML.GetKeyString("txtPass", "")));
+
+                // The new password is the administrator's own: the operator's stays as it was.
+                using (SignForm sign = new SignForm())
+                {
+                    sign.Show();
+                    Assert.Equal(Ui.Text("ErrorInfo", "Error8"), Ui.Message(() => SignInTests.SignIn(sign, "test", "abc")));
+                    Assert.Empty(Ui.Messages(() => SignInTests.SignIn(sign, "admin", "abc")));
+                    Assert.True(sign.IsDisposed);
+                }
             }
         }
 

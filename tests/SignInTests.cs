@@ -11,7 +11,7 @@ namespace TaltaVel.Tests
     /// <summary>Start, sign-in and the sign-in window's own menus.</summary>
     public class SignInTests
     {
-        private static void SignIn(SignForm form, string name, string password)
+        internal static void SignIn(SignForm form, string name, string password)
         {
             Ui.Get<SkinTextBox>(form, "txt_Name").Text = name;
             Ui.Get<SkinTextBox>(form, "txt_PassWord").Text = password;
@@ -46,11 +46,12 @@ namespace TaltaVel.Tests
         {
             using (Ui.Keep("txtName", "txtPass", "RemPass"))
             {
-                foreach (string[] user in new[] { new[] { "admin", "9" }, new[] { "man", "6" }, new[] { "test", "3" } })
+                // Spaces around a password are trimmed, and signing in with them locks no one out.
+                foreach (string[] user in new[] { new[] { "admin", "9", " 123456 " }, new[] { "man", "6", "123456" }, new[] { "test", "3", "123456" } })
                 {
                     SignForm form = new SignForm();
                     form.Show();
-                    SignIn(form, user[0], "123456");
+                    Assert.Empty(Ui.Messages(() => SignIn(form, user[0], user[2])));
                     Assert.True(form.IsDisposed, user[0] + " was not let in");
                     Assert.Equal(user[1], UserInfo.GetInstance().UserWork_Info);
                     Assert.Equal(user[0], ConfigXML.GetKeyString("txtName", ""));
