@@ -120,56 +120,92 @@ namespace TaltaVel.Tests
         [Fact]
         public void Radar_parameters_Apply_sends_the_flagged_fields_and_Read_shows_them()
         {
-            using (Link link = new Link("MR72", 4))
-            using (MainForm main = OpenCom("MR72"))
-                Ui.Dialog<RadarModeSetForm>(main, "ts_RadarParams_Click", f =>
-                {
-                    Ui.Get<CheckBox>(f, "cb_Id").Checked = Ui.Get<CheckBox>(f, "cb_Mode").Checked = Ui.Get<CheckBox>(f, "cb_RCS").Checked = true;
-                    Ui.Get<ComboBox>(f, "cmb_Id").SelectedIndex = 5;
-                    Ui.Get<ComboBox>(f, "cbb_Mode").SelectedIndex = 1;
-                    Ui.Get<ComboBox>(f, "cbb_RCS").SelectedIndex = 1;
-                    Assert.Empty(link.Cycle(() => Ui.Click(f, "but_Application"), () => Ui.Get<Control>(f, "skinPanel1").Enabled));
-                    Assert.Contains("serial received 200 0A 00 00 00 0D 00 03 00", link.Printed);
-                    Ui.Get<ComboBox>(f, "cmb_Id").SelectedIndex = Ui.Get<ComboBox>(f, "cbb_Mode").SelectedIndex = Ui.Get<ComboBox>(f, "cbb_RCS").SelectedIndex = 0;
-                    Assert.Empty(link.Cycle(() => Ui.Click(f, "but_Read"), () => Ui.Get<Control>(f, "skinPanel1").Enabled));
-                    Assert.Equal(new[] { 5, 1, 1 }, new[] { "cmb_Id", "cbb_Mode", "cbb_RCS" }.Select(c => Ui.Get<ComboBox>(f, c).SelectedIndex));
-                });
+            Link link = new Link("MR72", 4);
+            try
+            {
+                using (MainForm main = OpenCom("MR72"))
+                    Ui.Dialog<RadarModeSetForm>(main, "ts_RadarParams_Click", f =>
+                    {
+                        // A port that fails to open is opened again at the next click.
+                        link.Dispose();
+                        Assert.Equal(Ui.Text("ErrorInfo", "Error22"), Ui.Message(() => Ui.Click(f, "but_Read")));
+                        link = new Link("MR72", 4);
+                        Ui.Get<CheckBox>(f, "cb_Id").Checked = Ui.Get<CheckBox>(f, "cb_Mode").Checked = Ui.Get<CheckBox>(f, "cb_RCS").Checked = true;
+                        Ui.Get<ComboBox>(f, "cmb_Id").SelectedIndex = 5;
+                        Ui.Get<ComboBox>(f, "cbb_Mode").SelectedIndex = 1;
+                        Ui.Get<ComboBox>(f, "cbb_RCS").SelectedIndex = 1;
+                        Assert.Empty(link.Cycle(() => Ui.Click(f, "but_Application"), () => Ui.Get<Control>(f, "skinPanel1").Enabled));
+                        Assert.Contains("serial received 200 0A 00 00 00 0D 00 03 00", link.Printed);
+                        Ui.Get<ComboBox>(f, "cmb_Id").SelectedIndex = Ui.Get<ComboBox>(f, "cbb_Mode").SelectedIndex = Ui.Get<ComboBox>(f, "cbb_RCS").SelectedIndex = 0;
+                        Assert.Empty(link.Cycle(() => Ui.Click(f, "but_Read"), () => Ui.Get<Control>(f, "skinPanel1").Enabled));
+                        Assert.Equal(new[] { 5, 1, 1 }, new[] { "cmb_Id", "cbb_Mode", "cbb_RCS" }.Select(c => Ui.Get<ComboBox>(f, c).SelectedIndex));
+                    });
+            }
+            finally
+            {
+                link.Dispose();
+            }
         }
 
         [Fact]
         public void RF_switch_Apply_sends_it_and_Read_shows_it()
         {
-            using (Link link = new Link("MR72", 4))
-            using (MainForm main = OpenCom("MR72"))
-                Ui.Dialog<RFOnOrOffForm>(main, "ts_RFOnOrOff_Click", f =>
-                {
-                    ComboBox rf = Ui.Get<ComboBox>(f, "cmb_RFOnOff");
-                    Assert.Equal(Ui.Text("ErrorInfo", "Error7"), Ui.Message(() => Ui.Click(f, "but_Application")));
-                    rf.SelectedIndex = 1;
-                    Assert.Empty(link.Cycle(() => Ui.Click(f, "but_Application"), () => Ui.Get<Control>(f, "skinPanel1").Enabled));
-                    Assert.Contains("serial received 200 80 00 00 00 00 89 00 00", link.Printed);
-                    rf.SelectedIndex = 0;
-                    Assert.Empty(link.Cycle(() => Ui.Click(f, "but_Read"), () => Ui.Get<Control>(f, "skinPanel1").Enabled));
-                    Assert.Equal(1, rf.SelectedIndex);
-                });
+            PubClass.showRFOnOffNormal = true;
+            try
+            {
+                using (Link link = new Link("MR72", 4))
+                using (MainForm main = OpenCom("MR72"))
+                    Ui.Dialog<RFOnOrOffForm>(main, "ts_RFOnOrOff_Click", f =>
+                    {
+                        ComboBox rf = Ui.Get<ComboBox>(f, "cmb_RFOnOff");
+                        Assert.Equal(Ui.Text("ErrorInfo", "Error7"), Ui.Message(() => Ui.Click(f, "but_Application")));
+                        rf.SelectedIndex = 1;
+                        Assert.Empty(link.Cycle(() => Ui.Click(f, "but_Application"), () => Ui.Get<Control>(f, "skinPanel1").Enabled));
+                        Assert.Contains("serial received 200 80 00 00 00 00 89 00 00", link.Printed);
+                        rf.SelectedIndex = 0;
+                        Assert.Empty(link.Cycle(() => Ui.Click(f, "but_Read"), () => Ui.Get<Control>(f, "skinPanel1").Enabled));
+                        Assert.Equal(1, rf.SelectedIndex);
+                        // Always on (state 7) reads back as itself.
+                        rf.SelectedIndex = 2;
+                        Assert.Empty(link.Cycle(() => Ui.Click(f, "but_Application"), () => Ui.Get<Control>(f, "skinPanel1").Enabled));
+                        Assert.Contains("serial received 200 80 00 00 00 00 8F 00 00", link.Printed);
+                        Assert.Empty(link.Cycle(() => Ui.Click(f, "but_Read"), () => Ui.Get<Control>(f, "skinPanel1").Enabled));
+                        Assert.Equal(2, rf.SelectedIndex);
+                    });
+            }
+            finally
+            {
+                PubClass.showRFOnOffNormal = false;
+            }
         }
 
         [Fact]
         public void Protocol_Apply_gives_Error71_when_the_radar_confirms_and_Error72_when_it_refuses()
         {
-            using (Link link = new Link("MR72", 4))
-            using (MainForm main = OpenCom("MR72"))
-                Ui.Dialog<ProtocolSetForm>(main, "ts_ProtocolSet_Click", f =>
-                {
-                    ComboBox protocol = Ui.Get<ComboBox>(f, "cmb_Protocol");
-                    Func<bool> done = () => Ui.Get<Control>(f, "but_Application").Enabled;
-                    protocol.SelectedItem = "USD V1(COM)";
-                    Assert.Equal(new[] { Ui.Text("ErrorInfo", "Error71") }, link.Cycle(() => Ui.Click(f, "but_Application"), done));
-                    Assert.Contains("serial received 200 80 00 82 00 00 80 00 00", link.Printed);
-                    protocol.SelectedItem = "Dronecan(CAN)";
-                    Assert.Equal(new[] { Ui.Text("ErrorInfo", "Error72") }, link.Cycle(() => Ui.Click(f, "but_Application"), done));
-                    Assert.Contains("serial received 200 80 00 92 00 00 80 00 00", link.Printed);
-                });
+            Link link = new Link("MR72", 4);
+            try
+            {
+                using (MainForm main = OpenCom("MR72"))
+                    Ui.Dialog<ProtocolSetForm>(main, "ts_ProtocolSet_Click", f =>
+                    {
+                        ComboBox protocol = Ui.Get<ComboBox>(f, "cmb_Protocol");
+                        Func<bool> done = () => Ui.Get<Control>(f, "but_Application").Enabled;
+                        protocol.SelectedItem = "USD V1(COM)";
+                        // A port that fails to open is opened again at the next Apply.
+                        link.Dispose();
+                        Assert.Equal(Ui.Text("ErrorInfo", "Error22"), Ui.Message(() => Ui.Click(f, "but_Application")));
+                        link = new Link("MR72", 4);
+                        Assert.Equal(new[] { Ui.Text("ErrorInfo", "Error71") }, link.Cycle(() => Ui.Click(f, "but_Application"), done));
+                        Assert.Contains("serial received 200 80 00 82 00 00 80 00 00", link.Printed);
+                        protocol.SelectedItem = "Dronecan(CAN)";
+                        Assert.Equal(new[] { Ui.Text("ErrorInfo", "Error72") }, link.Cycle(() => Ui.Click(f, "but_Application"), done));
+                        Assert.Contains("serial received 200 80 00 92 00 00 80 00 00", link.Printed);
+                    });
+            }
+            finally
+            {
+                link.Dispose();
+            }
         }
 
         [Fact]
@@ -186,6 +222,9 @@ namespace TaltaVel.Tests
                     blind.Text = "501";
                     Assert.Equal(Ui.Text("ErrorInfo", "Error68"), Ui.Message(() => Ui.Click(f, "but_Application")));
                     blind.Text = "300";
+                    KeyPressEventArgs back = new KeyPressEventArgs('\b');
+                    Ui.Call(blind.SkinTxt, "OnKeyPress", back);
+                    Assert.False(back.Handled);
                     Assert.Empty(link.Cycle(() => Ui.Click(f, "but_Application"), done));
                     Assert.Contains("serial received 401 80 01 2C 00 00 00 00 00", link.Printed);
                     blind.Text = "";

@@ -175,6 +175,8 @@ namespace TaltaVel.Interface
 			}
 			catch (Exception)
 			{
+				Can_Functionl.Close();
+				MessageBox.Show(MultiLanguage.LanguageText("ErrorInfo", "Error14"), MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 

@@ -115,7 +115,7 @@ namespace TaltaVel.Interface
                     if (!comObject.OpenDevice(com, int.Parse(baud), "None", "8", "One"))
                     {
                         MessageBox.Show(MultiLanguage.LanguageText("ErrorInfo", "Error22"), MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        com = null;
+                        comObject = null;
                         return;
                     }
                 }
@@ -245,15 +245,16 @@ namespace TaltaVel.Interface
                     comObject.CloseDevice();
                 comObject = null;
                 // Control updates and the message box must run on the UI thread, not this task
-                // thread.
-                this.Invoke((MethodInvoker)(() =>
-                {
-                    cmb_Protocol.Enabled =but_Application.Enabled = true;
-                    if (isSuccess)
-                        MessageBox.Show(MultiLanguage.LanguageText("ErrorInfo", "Error71"), MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    else
-                        MessageBox.Show(MultiLanguage.LanguageText("ErrorInfo", "Error72"), MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }));
+                // thread, and only while the form is still open.
+                if (!isClosing)
+                    this.Invoke((MethodInvoker)(() =>
+                    {
+                        cmb_Protocol.Enabled =but_Application.Enabled = true;
+                        if (isSuccess)
+                            MessageBox.Show(MultiLanguage.LanguageText("ErrorInfo", "Error71"), MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        else
+                            MessageBox.Show(MultiLanguage.LanguageText("ErrorInfo", "Error72"), MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }));
             }
         }
 

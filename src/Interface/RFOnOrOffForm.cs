@@ -168,7 +168,7 @@ namespace TaltaVel.Interface {
                     // FormatException.
                     if(!comObject.OpenDevice(this.com, int.Parse(this.baud), "None", "8", "One")) {
                         MessageBox.Show(MultiLanguage.LanguageText("ErrorInfo", "Error22"), MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        this.com = null;
+                        comObject = null;
                         return;
                     }
                     // The serial frame is AA AA 00 02, the 8 state bytes, then 55 55, which is 14
@@ -235,7 +235,7 @@ namespace TaltaVel.Interface {
                 comObject = new COMForUpgrade();
                 if(!comObject.OpenDevice(this.com, int.Parse(this.baud), "None", "8", "One")) {
                     MessageBox.Show(MultiLanguage.LanguageText("ErrorInfo", "Error22"), MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    this.com = null;
+                    comObject = null;
                     return;
                 }
             } //end Com
@@ -295,13 +295,13 @@ namespace TaltaVel.Interface {
                             ls.AddRange(readDataRange);
                             // A reply is 14 bytes: AA AA, a byte whose low nibble is 1, then 02,
                             // eight data bytes, and 55 55. So ls[9] is data byte 5, the same byte
-                            // that Apply writes.
+                            // that Apply writes, with the state (0, 1 or 7) in bits 0-2.
                             while(ls.Count >= 14) {
                                 if(ls[0] == 0xAA && ls[1] == 0xAA && (ls[2] & 0X0F) == 0X01 && ls[3] == 0x02 &&
                                     ls[12] == 0x55 && ls[13] == 0x55) {
                                     stateInfo.Mode = (ls[9] & 0X0C) >> 2;
                                     stateInfo.ID = ls[8] & 0x07;
-                                    stateInfo.RFOnOff = ls[9] & 0X01;
+                                    stateInfo.RFOnOff = ls[9] & 0X07;
                                     stateInfo.Sensitivity = (ls[11] & 0X38) >> 3;
                                     stateInfo.Interface = (ls[11] & 0X07) >> 0;
                                     stateInfo.Baud = (ls[10] & 0XE0) >> 5;

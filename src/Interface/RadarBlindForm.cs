@@ -178,9 +178,8 @@ namespace TaltaVel.Interface
                     {
                         MessageBox.Show(MultiLanguage.LanguageText("ErrorInfo", "Error22"), MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Error);//连接失败
 
-                        // A failed open clears the port name, so com must be set again before
-                        // another attempt.
-                        this.com = null;
+                        // A failed open drops its port object; the next attempt opens com anew.
+                        comObject = null;
                         return;
                     }
                 }
@@ -315,7 +314,7 @@ namespace TaltaVel.Interface
                 if (!result)
                 {
                     MessageBox.Show(MultiLanguage.LanguageText("ErrorInfo", "Error22"), MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Error);//连接失败
-                    this.com = null;
+                    comObject = null;
                     return;
                 }
             }

@@ -339,7 +339,7 @@ namespace TaltaVel.Interface
                     if (!comObject.OpenDevice(com, int.Parse(baud), "None", "8", "One"))
                     {
                         MessageBox.Show(NanoradarLib.MultiLanguage.LanguageText("ErrorInfo", "Error22"), NanoradarLib.MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        com = null;
+                        comObject = null;
                         return;
                     }
 
@@ -449,7 +449,7 @@ namespace TaltaVel.Interface
                 if (!comObject.OpenDevice(com, int.Parse(baud), "None", "8", "One"))
                 {
                     MessageBox.Show(NanoradarLib.MultiLanguage.LanguageText("ErrorInfo", "Error22"), NanoradarLib.MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    com = null;
+                    comObject = null;
                     return;
                 }
             }
@@ -481,7 +481,7 @@ namespace TaltaVel.Interface
                             // keep their new values and the rest keep their old ones.
                             cmb_Id.SelectedIndex = stateInfo.ID; //0-7
                             cbb_Mode.SelectedIndex = stateInfo.Mode; //0,1
-                            cmb_RFOnOff.SelectedIndex = stateInfo.RFOnOff > 0 && stateInfo.RFOnOff < cmb_RFOnOff.Items.Count ? stateInfo.RFOnOff : -1;   //0,1
+                            cmb_RFOnOff.SelectedIndex = stateInfo.RFOnOff >= 0 && stateInfo.RFOnOff < cmb_RFOnOff.Items.Count ? stateInfo.RFOnOff : -1;   //0,1
                             cbb_RCS.SelectedIndex = stateInfo.Sensitivity;    //0,1
                             cmb_Protocol.SelectedIndex = stateInfo.Protocol;  //0,1
                             cbb_Baud.SelectedIndex = stateInfo.Baud;  //0,1,2,3

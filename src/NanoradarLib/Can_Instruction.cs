@@ -48,7 +48,7 @@ namespace NanoradarLib
             byte[] d = frame.Value.Data;
             param.ID = d[4] & 0x07;
             param.Mode = (d[5] & 0x0C) >> 2;
-            param.RFOnOff = d[5] & 0x01;
+            param.RFOnOff = d[5] & 0x07;
             param.Baud = (d[6] & 0xE0) >> 5;
             param.Sensitivity = (d[7] >> 3) & 0x07;
             param.Interface = d[7] & 0x07;

@@ -205,7 +205,9 @@ namespace TaltaVel.Tools
                     break;
                 case "Road2To5Float":
                     if ((e.KeyChar >= 48 && e.KeyChar <= 57) || e.KeyChar == 8 || e.KeyChar == 46) { e.Handled = false; }
-                    if (e.KeyChar == 8) { nextText = nextText.Replace((char)8, ' ').Trim(); }
+                    // Backspace is dropped from the text, so the parse sees the current value
+                    // wherever the caret is.
+                    if (e.KeyChar == 8) { nextText = nextText.Replace("\b", ""); }
                     if (e.KeyChar == 46 && textValue.Contains(".")) { e.Handled = true; }
                     if (nextText.Contains("00") && nextText.IndexOf("00") == 0) { e.Handled = true; }
                     decimal.TryParse(nextText, out num);
@@ -328,7 +330,7 @@ namespace TaltaVel.Tools
                     break;
                 case "RCS0Point5":
                     if ((e.KeyChar >= 48 && e.KeyChar <= 57) || e.KeyChar == 8 || e.KeyChar == 46) { e.Handled = false; }
-                    if (e.KeyChar == 8) { nextText = nextText.Replace((char)8, ' ').Trim(); }
+                    if (e.KeyChar == 8) { nextText = nextText.Replace("\b", ""); }
                     if (e.KeyChar == 46 && textValue.Contains(".")) { e.Handled = true; }
                     if (nextText.Contains("00") && nextText.IndexOf("00") == 0) { e.Handled = true; }
                     if (nextText.Contains(".") && nextText.Length - 1 - nextText.IndexOf(".") > 2) { e.Handled = true; }
@@ -336,14 +338,14 @@ namespace TaltaVel.Tools
                     // Dividing by 0.5 makes whole and half values integral, e.g. 12.5 gives 25.0
                     // and 12.3 gives 24.6, which is rejected.
                     double temp2 = (double)num / 0.5;
-                    // The lower bound of 10 also applies to partial input, so a single digit like
-                    // "1" is rejected and the text cannot be typed digit by digit from empty.
-                    if (num < 10 || num > 25|| Math.Abs(temp2 - Math.Round(temp2)) >= 0.01) { e.Handled = true; }
+                    // The lower bound of 10 applies once a second character is typed, so the first
+                    // digit of a value such as "12" is let through.
+                    if ((num < 10 && nextText.Length > 1) || num > 25|| Math.Abs(temp2 - Math.Round(temp2)) >= 0.01) { e.Handled = true; }
                     break;
                 case "UInt":
-                    // Only digits reopen the key. Backspace and minus stay rejected here, so the
-                    // sign checks below can only reject further.
-                    if (e.KeyChar >= 48 && e.KeyChar <= 57) { e.Handled = false; }
+                    // Digits and Backspace reopen the key. Minus stays rejected here, so the sign
+                    // checks below can only reject further.
+                    if ((e.KeyChar >= 48 && e.KeyChar <= 57) || e.KeyChar == 8) { e.Handled = false; }
                     if (e.KeyChar == 8) { nextText = nextText.Replace((char)8, ' ').Trim(); }
                     if (e.KeyChar == 45 && textValue.Contains('-')) { e.Handled = true; }
                     if (e.KeyChar == 45 && nextText.IndexOf('-') != 0) { e.Handled = true; }

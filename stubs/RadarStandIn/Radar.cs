@@ -135,7 +135,7 @@ namespace RadarStandIn
                 byte[] config = new byte[8];
                 config[2] = (byte)(0x80 | protocol);
                 config[4] = (byte)(radarId & 7);
-                config[5] = (byte)((mode & 3) << 2 | (rf & 1));
+                config[5] = (byte)((mode & 3) << 2 | rf);
                 config[6] = (byte)((baud & 7) << 5);
                 config[7] = (byte)(outputProtocol << 7 | spi << 6 | (sensitivity & 7) << 3);
                 int areaId = IsBlindModel || canLink ? 0x402 : 0x400;
