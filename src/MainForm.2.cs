@@ -41,11 +41,10 @@ namespace TaltaVel
                     // one file instead of overwriting each other.
                     string filePath = ConfigXML.GetKeyString("FileRoute", "C:\\SYRAVAN_Data\\") + @"\" + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss") + ".txt";
                     IntPtr ptr = Marshal.AllocHGlobal(num);
-                    // Copy the oldest num records, then drop them from the queue, so records
-                    // arriving later stay queued for the next tick. If the write below fails, the
-                    // removed batch is lost, because the exception is swallowed.
+                    // Copy the oldest num records and drop them from the queue once they are
+                    // written, so records arriving later stay queued for the next tick. If the write
+                    // below fails, the batch stays queued for the next tick.
                     List<TargetInfo.RadarTargetInfoStruct> list = this.str_Llist.GetRange(0, num);
-                    this.str_Llist.RemoveRange(0, num);
                     using (StreamWriter writer = new StreamWriter(filePath, true, Encoding.UTF8))
                     {
                         foreach (TargetInfo.RadarTargetInfoStruct info in list)
@@ -77,6 +76,7 @@ namespace TaltaVel
                         writer.Flush();
                         writer.Close();
                     }
+                    this.str_Llist.RemoveRange(0, num);
                     list.Clear();
                     Marshal.FreeHGlobal(ptr);
                 }
@@ -520,14 +520,14 @@ namespace TaltaVel
                 && !string.IsNullOrEmpty(txt_Clear.Text))
             {
                 // The point count must be between 50 and 200 inclusive, and the clear count must
-                // be between 1 and the point count minus 1. Text that is not a number throws here,
-                // because this handler has no try block.
-                if (int.Parse(txt_PointNum.Text) < 50 || int.Parse(txt_PointNum.Text) > 200)
+                // be between 1 and the point count minus 1. Text that is not a number is refused
+                // with the same messages.
+                if (!int.TryParse(txt_PointNum.Text, out int pointNum) || pointNum < 50 || pointNum > 200)
                 {
                     MessageBox.Show(MultiLanguage.LanguageText("ErrorInfo", "Error25"), MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
-                if (int.Parse(txt_Clear.Text) <= 0 || int.Parse(txt_Clear.Text) >= int.Parse(txt_PointNum.Text))
+                if (!int.TryParse(txt_Clear.Text, out int clearNum) || clearNum <= 0 || clearNum >= pointNum)
                 {
                     MessageBox.Show(MultiLanguage.LanguageText("ErrorInfo", "Error19"), MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;

@@ -426,6 +426,8 @@ namespace TaltaVel
                         if (!str_Radar.Online)
                         {
                             MessageBox.Show(MultiLanguage.LanguageText("ErrorInfo", "Error18"), MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            str_Radar.DisConnect();
+                            str_Radar = null;
                             return;
                         }
 
@@ -523,11 +525,10 @@ namespace TaltaVel
                             str_Tar.SetNull(ref parseTarget);
                         }
 
-                        if (NanoradarLib.UserInfo.GetInstance().TarteData.Equals("Checked"))
+                        // The same struct instance is reused on each pass, and only a target that
+                        // passes the azimuth check fills it, so only such a target is logged.
+                        if (NanoradarLib.UserInfo.GetInstance().TarteData.Equals("Checked") && PubClass.CheckPlotAzimuth(List_Target.Targets[i].AzimuthAngle))
                         {
-                            // The same struct instance is reused on each pass. A target that fails
-                            // the azimuth check is logged with the previous target's fields and
-                            // only Num changed.
                             str_Llist.Add(parseTarget);
                         }
                     }
@@ -586,9 +587,8 @@ namespace TaltaVel
                 }
                 else
                 {
-                    // SelectedIndex is an int, so this string is never empty; with no selection it
-                    // reads "-1".
-                    if (string.IsNullOrEmpty(cmb_BaudRate.SelectedIndex.ToString()))
+                    // With no baud rate selected SelectedIndex is -1.
+                    if (cmb_BaudRate.SelectedIndex < 0)
                     {
                         MessageBox.Show(MultiLanguage.LanguageText("ErrorInfo", "Error54"), MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;

@@ -249,7 +249,7 @@ namespace TaltaVel
                     tempValue3 = (RadarPktValid.Param[4] & 0x7F) * 2 - 90;
                 }
                 RadarTargetInfo.XAxis = tempValue * Math.Sin(tempValue3 * Math.PI / 180);//转换为XY轴
-                RadarTargetInfo.YAxis = tempValue;//转换为XY轴
+                RadarTargetInfo.YAxis = tempValue * Math.Cos(tempValue3 * Math.PI / 180);//转换为XY轴
                 RadarTargetInfo.Range = tempValue;
                 RadarTargetInfo.Angle = tempValue3;
                 RadarTargetInfo.Velocity = tempValue2;
@@ -593,9 +593,9 @@ namespace TaltaVel
             {
                 if (!("".Equals(cons.TabIndex.ToString().Trim())))
                 {
-                    // Values are stored under the TabIndex as centre x, centre y, width, height
+                    // Values are stored under the control as centre x, centre y, width, height
                     // and font size. For example, Left 10 and Width 100 give a centre of 60.
-                    ControlsInfo.Add(Convert.ToString(cons.TabIndex), Convert.ToString(cons.Left + cons.Width / 2) + "," + Convert.ToString(cons.Top + cons.Height / 2) + "," + Convert.ToString(cons.Width) + "," + Convert.ToString(cons.Height) + "," + Convert.ToString(cons.Font.Size));
+                    ControlsInfo.Add(cons, Convert.ToString(cons.Left + cons.Width / 2) + "," + Convert.ToString(cons.Top + cons.Height / 2) + "," + Convert.ToString(cons.Width) + "," + Convert.ToString(cons.Height) + "," + Convert.ToString(cons.Font.Size));
                 }
                 // Children of a UserControl are not recorded.
                 if (!(cons is UserControl))
@@ -646,7 +646,7 @@ namespace TaltaVel
                         }
                     }
                     //控件大小、位置计算
-                    string[] VArray = ControlsInfo[cons.TabIndex.ToString()].Split(',');
+                    string[] VArray = ControlsInfo[cons].Split(',');
                     for (int i = 0; i < 5; i++)
                     {
                         ControlValue[i] = Convert.ToDouble(VArray[i]);

@@ -88,7 +88,7 @@ namespace TaltaVel
         private double scaleX, scaleY;//窗体宽高比例
         private int rollCount = 0;
         private int frameNo = 0;
-        private Dictionary<string, string> ControlsInfo = new Dictionary<string, string>();
+        private Dictionary<Control, string> ControlsInfo = new Dictionary<Control, string>();
         #endregion
 
         #region 窗体控件
@@ -640,7 +640,7 @@ namespace TaltaVel
             // (button still shows the Open text).
             ts_Radar_Baud.Visible = "CAR28F".Equals(cb_Type.Text) && str_MyType.Equals(PubClass.ModeType.CAN) && but_CAN.Text.Equals(NanoradarLib.MultiLanguage.LanguageText("MainForm", "but_OPEN"));
             //设备设置功能
-            ts_AreaConfig.Visible = ("CAR28F".Equals(cb_Type.Text) && str_MyType.Equals(PubClass.ModeType.CAN) || "SP15".Equals(cb_Type.Text) && str_MyType.Equals(PubClass.ModeType.COM)) && but_COM.Text.Equals(NanoradarLib.MultiLanguage.LanguageText("MainForm", "but_OPEN"));
+            ts_AreaConfig.Visible = ("CAR28F".Equals(cb_Type.Text) && str_MyType.Equals(PubClass.ModeType.CAN) || "SP15".Equals(cb_Type.Text) && str_MyType.Equals(PubClass.ModeType.COM)) && but_COM.Text.Equals(NanoradarLib.MultiLanguage.LanguageText("MainForm", "but_OPEN")) && but_CAN.Text.Equals(NanoradarLib.MultiLanguage.LanguageText("MainForm", "but_OPEN"));
             //设备盲区设置功能”
             ts_BlindSpotSet.Visible = "NRA15".Equals(cb_Type.Text) && str_MyType == PubClass.ModeType.COM && but_COM.Text.Equals(NanoradarLib.MultiLanguage.LanguageText("MainForm", "but_OPEN"));
             //设备设置功能

@@ -75,7 +75,7 @@ namespace TaltaVel
       
 
         [DllImport("kernel32.dll")]
-        public static extern int SetProcessWorkingSetSize(IntPtr process, int minSize, int maxSize);
+        public static extern int SetProcessWorkingSetSize(IntPtr process, IntPtr minSize, IntPtr maxSize);
 
         /// <summary>
         /// The config flags below are read once, when the class is first used. A value other than
@@ -109,6 +109,7 @@ namespace TaltaVel
             // Any status other than Success gives false. Exceptions from Send, such as for an
             // unresolvable host, reach the caller.
             PingReply pingReply = ping.Send(str_ip);
+            ping.Dispose();
             if (pingReply.Status != System.Net.NetworkInformation.IPStatus.Success)
             {
                
@@ -310,7 +311,7 @@ namespace TaltaVel
 
             if (Environment.OSVersion.Platform == PlatformID.Win32NT)
             {
-                SetProcessWorkingSetSize(Process.GetCurrentProcess().Handle, -1, -1);
+                SetProcessWorkingSetSize(Process.GetCurrentProcess().Handle, (IntPtr)(-1), (IntPtr)(-1));
             }
         }
         #region 文本框限制函数
@@ -670,17 +671,19 @@ namespace TaltaVel
         }
         public static int RepetitionData(DataGridView dgv, string strF,string strS)
         {
+            // Counts rows whose pair of values (first and second column) already appeared in an
+            // earlier row; the pair is the key.
             Dictionary<string, string> a = new Dictionary<string, string>();
             List<int> ints = new List<int>();
             for (int i = 0; i < dgv.Rows.Count; i++)
             {
-                if (a.ContainsKey(dgv.Rows[i].Cells[strF].Value.ToString()) && a.ContainsValue(dgv.Rows[i].Cells[strS].Value.ToString()))
+                if (a.ContainsKey(dgv.Rows[i].Cells[strF].Value.ToString() + "\0" + dgv.Rows[i].Cells[strS].Value.ToString()))
                 {
                     ints.Add(i);
                 }
                 else
                 {
-                    a.Add(dgv.Rows[i].Cells[strF].Value.ToString(),dgv.Rows[i].Cells[strS].Value.ToString());
+                    a.Add(dgv.Rows[i].Cells[strF].Value.ToString() + "\0" + dgv.Rows[i].Cells[strS].Value.ToString(), dgv.Rows[i].Cells[strS].Value.ToString());
                 }
             }
             return ints.Count;
@@ -907,10 +910,10 @@ namespace TaltaVel
                     }
                     if (bytes != null && bytes.Length > 0)
                     {
-                        using (var ms = new MemoryStream(bytes))
-                        {
-                            img = System.Drawing.Image.FromStream(ms);
-                        }
+                        // GDI+ reads the image's stream for as long as the image is used, so the
+                        // memory stream stays open with it.
+                        var ms = new MemoryStream(bytes);
+                        img = System.Drawing.Image.FromStream(ms);
                     }
 
                 }

@@ -240,9 +240,9 @@ namespace TaltaVel
 					int num2 = 0;
 					this.lis_Invoke = true;
 					int bytesToRead = this.comPort.BytesToRead;
-					// Reads only when more than 14 bytes are waiting; smaller arrivals stay in the
+					// Reads once a whole frame's 14 bytes are waiting; smaller arrivals stay in the
 					// port buffer until a later event.
-					if (bytesToRead > 14)
+					if (bytesToRead >= 14)
 					{
 						// Caps one read at 4095 bytes; the rest remains in the port and is picked
 						// up by the next event.
@@ -251,9 +251,6 @@ namespace TaltaVel
 							bytesToRead = 4095;
 						}
 						byte[] buffer = new byte[bytesToRead];
-						// A fresh Param array per event keeps frames raised from earlier events
-						// from sharing the array overwritten here.
-						this.radarPktValid.Param = new byte[8];
 						this.comPort.Read(buffer, 0, bytesToRead);
 						this.buffer.AddRange(buffer);
 						// At most 100 frames are handled per event, so a large backlog cannot hold
@@ -282,6 +279,9 @@ namespace TaltaVel
 							{
 								// Example: bytes 2 and 3 of 0x34 and 0x12 give ID 0x1234.
 								this.radarPktValid.ID = (ushort)((int)this.buffer[3] * 256 + (int)this.buffer[2]);
+								// A fresh Param array per frame keeps frames raised earlier from
+								// sharing the array overwritten here.
+								this.radarPktValid.Param = new byte[8];
 								for (int i = 0; i < 8; i++)
 								{
 									this.radarPktValid.Param[i] = this.buffer[4 + i];

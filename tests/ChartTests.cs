@@ -31,6 +31,8 @@ namespace TaltaVel.Tests
                 Assert.Equal(Ui.Text("ErrorInfo", "Error7"), Ui.Message(() => Ui.Click(form, "but_Chart")));
                 Fill(form, "12", "40", "30", "20", "10");
                 Assert.Equal(Ui.Text("ErrorInfo", "Error25"), Ui.Message(() => Ui.Click(form, "but_Chart")));
+                Fill(form, "12", "40", "1x0", "20", "10");
+                Assert.Equal(Ui.Text("ErrorInfo", "Error25"), Ui.Message(() => Ui.Click(form, "but_Chart")));
                 Fill(form, "12", "40", "100", "20", "100");
                 Assert.Equal(Ui.Text("ErrorInfo", "Error19"), Ui.Message(() => Ui.Click(form, "but_Chart")));
 

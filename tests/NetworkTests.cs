@@ -92,7 +92,11 @@ namespace TaltaVel.Tests
                 ConfigXML.SetKeyValue("AreaPoint", "2");
                 RVS_Target_List list = new RVS_Target_List { TargetNum = 3 };
                 typeof(RVS_Target_List).GetProperty("Targets").SetValue(list, new IRvs_Target[] { new Target(7, 2, 5.7f), new Target(8, 1, 40f), new Target(9, 3, 0f) });
+                System.Collections.Generic.List<TargetInfo.RadarTargetInfoStruct> queued = Ui.Get<System.Collections.Generic.List<TargetInfo.RadarTargetInfoStruct>>(form, "str_Llist");
+                queued.Clear();
                 Ui.Call(form, "UdpRadar_TargetDetect", null, list);
+                // Only the target inside the azimuth is queued for saving, with its own values.
+                Assert.Equal(new[] { 7 }, queued.Select(t => t.ID));
                 TargetInfo tar = Ui.Get<TargetInfo>(form, "str_Tar");
                 Assert.StartsWith("ID=7 A=5.70° R= 10.00m ", tar._PlotText[0]);
                 Assert.Contains("Type= " + Ui.Text("TxtForm", "human") + " SNR= 12.00 ", tar._PlotText[0]);

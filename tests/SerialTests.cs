@@ -275,8 +275,8 @@ namespace TaltaVel.Tests
             using (new Link(null, 0))
             {
                 Serial_PortUtil port = new Serial_PortUtil(Link.Port, "115200", "None", "8", "One");
-                ConcurrentQueue<string> frames = new ConcurrentQueue<string>();
-                port.DataReceived += e => frames.Enqueue(e.DataReceived.ID.ToString("X3") + " " + BitConverter.ToString(e.DataReceived.Param));
+                ConcurrentQueue<TargetInfo.RadarPktValid_T> frames = new ConcurrentQueue<TargetInfo.RadarPktValid_T>();
+                port.DataReceived += e => frames.Enqueue(e.DataReceived);
                 port.OpenPort();
                 try
                 {
@@ -284,9 +284,16 @@ namespace TaltaVel.Tests
                     byte[] bytes = Hex("01 AA AA 0C 07 01 02 " + "AA AA 0B 07 01 02 03 04 05 06 07 08 55 00 " +
                         "AA AA 0C 07 01 28 03 E8 2D 03 84 8F 55 55 " + "55 AA AA 0A 06 00 00 00 00 00 00 00 04 55 55 AA");
                     using (FileStream far = new FileStream(Link.Far, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1))
+                    {
                         far.Write(bytes, 0, bytes.Length);
-                    Ui.Until(() => frames.Count == 2);
-                    Assert.Equal(new[] { "70C 01-28-03-E8-2D-03-84-8F", "60A 00-00-00-00-00-00-00-04" }, frames);
+                        Ui.Until(() => frames.Count == 2);
+                        // A lone frame, with nothing after it, is raised too.
+                        far.Write(bytes, 21, 14);
+                        Ui.Until(() => frames.Count == 3);
+                    }
+                    // Each frame kept keeps its own parameters.
+                    Assert.Equal(new[] { "70C 01-28-03-E8-2D-03-84-8F", "60A 00-00-00-00-00-00-00-04", "70C 01-28-03-E8-2D-03-84-8F" },
+                        frames.Select(f => f.ID.ToString("X3") + " " + BitConverter.ToString(f.Param)));
                 }
                 finally
                 {

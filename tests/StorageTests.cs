@@ -36,9 +36,11 @@ namespace TaltaVel.Tests
                     });
 
                     // The storage timer's tick writes the queued records in files of FileSize records
-                    // (a link's Connect creates the folder first).
-                    Directory.CreateDirectory(folder);
+                    // (a link's Connect creates the folder first); records it cannot write stay queued.
                     queue.AddRange(Enumerable.Repeat(new TargetInfo.RadarTargetInfoStruct(), 4));
+                    Ui.Call(main, "StoFunction", null, null);
+                    Assert.Equal(4, queue.Count);
+                    Directory.CreateDirectory(folder);
                     Ui.Call(main, "StoFunction", null, null);
                     string file = Directory.GetFiles(folder).Single();
                     Assert.Equal(3, File.ReadAllLines(file).Length);
