@@ -227,13 +227,10 @@ uint32_t VCI_Receive(uint32_t type, uint32_t index, uint32_t channel, VCI_CAN_OB
         pump();
         if (count == 0 && wait > 0 && started)
         {
+            /* The wait holds the lock, so a close waits for it and then frees the port at once. */
             struct pollfd p = { fd, POLLIN, 0 };
-            int waiting = fd;
-            pthread_mutex_unlock(&lock);
             poll(&p, 1, wait);
-            pthread_mutex_lock(&lock);
-            if (fd == waiting)
-                pump();
+            pump();
         }
         for (; taken < length && count > 0; taken++, count--, head = (head + 1) % BUFFER_FRAMES)
             frames[taken] = buffer[head];
