@@ -56,9 +56,9 @@ namespace TaltaVel.Interface
 			this.panel1.MouseMove += this._MouseMove;
 			// The stored index selects from three items, so it must be 0 to 2. Both lists start at
 			// the saved rate because that is the rate the radar last received.
-			int num = int.Parse(ConfigXML.GetKeyString("CANBATE", "0"));
-			this.cmb_BaudRate.SelectedIndex = num;
-			this.cmb_OldBaud.SelectedIndex = num;
+			int baudIndex = int.Parse(ConfigXML.GetKeyString("CANBATE", "0"));
+			this.cmb_BaudRate.SelectedIndex = baudIndex;
+			this.cmb_OldBaud.SelectedIndex = baudIndex;
 		}
 
 		public void _MouseMove(object sender, MouseEventArgs e)
@@ -84,18 +84,18 @@ namespace TaltaVel.Interface
 		private int GetRadarId()
 		{
 			int result = -1;
-			for (uint num = 0u; num < 16u; num += 1u)
+			for (uint slot = 0u; slot < 16u; slot += 1u)
 			{
 				// Request ID 0x200 + (n << 4) is answered on 0x400 + (n << 4); for n = 3 that is
 				// 560 and 1072. Sixteen slots are tried in order, and the first that answers wins.
-				uint num2 = 1024u + (num << 4);
-				uint instruction = 512u + (num << 4);
-				Can_Functionl.SendInstruction(Can_Instruction.Ins_Edition, instruction);
-				if (Can_Instruction.ReadNO(1500u, num2))
+				uint replyId = 1024u + (slot << 4);
+				uint requestId = 512u + (slot << 4);
+				Can_Functionl.SendInstruction(Can_Instruction.Ins_Edition, requestId);
+				if (Can_Instruction.ReadNO(1500u, replyId))
 				{
 					// Returns the offset (n << 4), not n, so callers add it straight to 512. For n
 					// = 3 this returns 48, or -1 if no slot answers.
-					result = (int)num << 4;
+					result = (int)slot << 4;
 					break;
 				}
 			}
@@ -214,7 +214,7 @@ namespace TaltaVel.Interface
 		private void InitializeComponent()
 		{
 			this.components = new Container();
-			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(BaudRateForm));
+			ComponentResourceManager resources = new ComponentResourceManager(typeof(BaudRateForm));
 			this.skinPanel4 = new CCWin.SkinControl.SkinPanel();
 			this.label2 = new Label();
 			this.E3 = new Label();
@@ -342,9 +342,9 @@ namespace TaltaVel.Interface
 			this.skinMenuStrip1.BaseItemAnamorphosis = true;
 			this.skinMenuStrip1.BaseItemBorder = Color.Transparent;
 			this.skinMenuStrip1.BaseItemBorderShow = true;
-			this.skinMenuStrip1.BaseItemDown = (Image)componentResourceManager.GetObject("skinMenuStrip1.BaseItemDown");
+			this.skinMenuStrip1.BaseItemDown = (Image)resources.GetObject("skinMenuStrip1.BaseItemDown");
 			this.skinMenuStrip1.BaseItemHover = Color.Transparent;
-			this.skinMenuStrip1.BaseItemMouse = (Image)componentResourceManager.GetObject("skinMenuStrip1.BaseItemMouse");
+			this.skinMenuStrip1.BaseItemMouse = (Image)resources.GetObject("skinMenuStrip1.BaseItemMouse");
 			this.skinMenuStrip1.BaseItemPressed = Color.FromArgb(153, 153, 153);
 			this.skinMenuStrip1.BaseItemRadius = 4;
 			this.skinMenuStrip1.BaseItemRadiusStyle = CCWin.SkinClass.RoundStyle.All;
@@ -389,7 +389,7 @@ namespace TaltaVel.Interface
 			base.DoubleBuffered = true;
 			this.ForeColor = Color.Black;
 			base.FormBorderStyle = FormBorderStyle.None;
-			base.Icon = (Icon)componentResourceManager.GetObject("$this.Icon");
+			base.Icon = (Icon)resources.GetObject("$this.Icon");
 			base.Name = "BaudRateForm";
 			base.StartPosition = FormStartPosition.CenterScreen;
 			this.Text = "BoudRateForm";

@@ -173,11 +173,11 @@ namespace TaltaVel.Interface {
                     }
                     // The serial frame is AA AA 00 02, the 8 state bytes, then 55 55, which is 14
                     // bytes in all. This is the same length the read loop waits for.
-                    List<Byte> lt = new List<Byte> { 0xAA, 0xAA, 0x00, 0x02 };
-                    lt.AddRange(stateInfo);
-                    lt.Add(0x55);
-                    lt.Add(0x55);
-                    if(!comObject.Write(lt, 0, lt.Count)) {
+                    List<Byte> sendList = new List<Byte> { 0xAA, 0xAA, 0x00, 0x02 };
+                    sendList.AddRange(stateInfo);
+                    sendList.Add(0x55);
+                    sendList.Add(0x55);
+                    if(!comObject.Write(sendList, 0, sendList.Count)) {
                         MessageBox.Show(MultiLanguage.LanguageText("ErrorInfo", "Error63"), MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     Thread.Sleep(100);
@@ -283,41 +283,41 @@ namespace TaltaVel.Interface {
                         comObject.Receiv(ref readDataRange, 0, bufferCount);
                     readDataRange.Clear();
                     //将串口内的剩余数据都读取
-                    bool isBoolear = false;
+                    bool isReceived = false;
                     DateTime timeRead = DateTime.Now;
-                    List<byte> ls = new List<byte>();
+                    List<byte> receiveBuf = new List<byte>();
                     RadarParams stateInfo = new RadarParams();
                     while(true) {
                         readDataRange.Clear();
                         bufferCount = comObject.GetBufferCount();
                         if(bufferCount > 0) {
                             int redLen = comObject.Receiv(ref readDataRange, 0, bufferCount);
-                            ls.AddRange(readDataRange);
+                            receiveBuf.AddRange(readDataRange);
                             // A reply is 14 bytes: AA AA, a byte whose low nibble is 1, then 02,
-                            // eight data bytes, and 55 55. So ls[9] is data byte 5, the same byte
-                            // that Apply writes, with the state (0, 1 or 7) in bits 0-2.
-                            while(ls.Count >= 14) {
-                                if(ls[0] == 0xAA && ls[1] == 0xAA && (ls[2] & 0X0F) == 0X01 && ls[3] == 0x02 &&
-                                    ls[12] == 0x55 && ls[13] == 0x55) {
-                                    stateInfo.Mode = (ls[9] & 0X0C) >> 2;
-                                    stateInfo.ID = ls[8] & 0x07;
-                                    stateInfo.RFOnOff = ls[9] & 0X07;
-                                    stateInfo.Sensitivity = (ls[11] & 0X38) >> 3;
-                                    stateInfo.Interface = (ls[11] & 0X07) >> 0;
-                                    stateInfo.Baud = (ls[10] & 0XE0) >> 5;
-                                    stateInfo.SPI = (ls[11] & 0X40) >> 6;
-                                    stateInfo.Protocol = (ls[11] & 0X80) >> 7;
-                                    isBoolear = true;
+                            // eight data bytes, and 55 55. So receiveBuf[9] is data byte 5, the
+                            // same byte that Apply writes, with the state (0, 1 or 7) in bits 0-2.
+                            while(receiveBuf.Count >= 14) {
+                                if(receiveBuf[0] == 0xAA && receiveBuf[1] == 0xAA && (receiveBuf[2] & 0X0F) == 0X01 && receiveBuf[3] == 0x02 &&
+                                    receiveBuf[12] == 0x55 && receiveBuf[13] == 0x55) {
+                                    stateInfo.Mode = (receiveBuf[9] & 0X0C) >> 2;
+                                    stateInfo.ID = receiveBuf[8] & 0x07;
+                                    stateInfo.RFOnOff = receiveBuf[9] & 0X07;
+                                    stateInfo.Sensitivity = (receiveBuf[11] & 0X38) >> 3;
+                                    stateInfo.Interface = (receiveBuf[11] & 0X07) >> 0;
+                                    stateInfo.Baud = (receiveBuf[10] & 0XE0) >> 5;
+                                    stateInfo.SPI = (receiveBuf[11] & 0X40) >> 6;
+                                    stateInfo.Protocol = (receiveBuf[11] & 0X80) >> 7;
+                                    isReceived = true;
                                     break;
                                 } else {
                                     // On a bad header or tail, drop one byte and test again. This
                                     // lets the parser resync on a stream that starts mid-frame.
-                                    ls.RemoveAt(0);
+                                    receiveBuf.RemoveAt(0);
                                     redLen = redLen - 1;
                                 }
                             }
                         }
-                        if(isBoolear) {
+                        if(isReceived) {
                             break;
                         }
                         TimeSpan tp = DateTime.Now - timeRead;

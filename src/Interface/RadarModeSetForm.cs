@@ -497,9 +497,9 @@ namespace TaltaVel.Interface
                     List<byte> data = new List<byte>();
                     // Bytes already in the buffer are drained first, so only a reply that arrives
                     // after this point can be parsed.
-                    var num = comObject.GetBufferCount();
-                    if (num > 0)
-                        comObject.Receiv(ref data, 0, num);    //清缓存数据
+                    var bufferCount = comObject.GetBufferCount();
+                    if (bufferCount > 0)
+                        comObject.Receiv(ref data, 0, bufferCount);    //清缓存数据
                     data.Clear();
 
                     bool isReceiv = false;
@@ -511,11 +511,11 @@ namespace TaltaVel.Interface
                     while (true)
                     {
                         data.Clear();
-                        num = comObject.GetBufferCount();
-                        if (num > 0)
+                        bufferCount = comObject.GetBufferCount();
+                        if (bufferCount > 0)
                         {
                             //获取数据
-                            int length = comObject.Receiv(ref data, 0, num);
+                            int length = comObject.Receiv(ref data, 0, bufferCount);
                             dataList.AddRange(data);
                             //循环找到有效数据位
                             while (dataList.Count >= 14)

@@ -150,7 +150,7 @@ namespace TaltaVel.Tools
             string textValue = tb.Text.Remove(tb.SelectionStart, tb.SelectionLength);
             string nextText = textValue.Insert(tb.SelectionStart, e.KeyChar.ToString());
 
-            decimal num;
+            decimal value;
             switch (type)
             {
                 case "RoadAngleFloat":
@@ -169,11 +169,11 @@ namespace TaltaVel.Tools
                     // Digits after the point are counted as Length-1 minus the point index, so
                     // "3.25" gives 2 and is rejected here where one decimal is allowed.
                     if (nextText.Contains(".") && nextText.Length-1 - nextText.IndexOf(".") > 1) { e.Handled = true; }
-                    // A failed parse (empty text, "-", ".") leaves num at 0, so partial entries
+                    // A failed parse (empty text, "-", ".") leaves value at 0, so partial entries
                     // pass only when 0 lies within the range.
-                    decimal.TryParse(nextText, out num);
+                    decimal.TryParse(nextText, out value);
                     // Fixed range of -12 to 12; min and max are ignored by this case.
-                    if (num < -12 || num > 12) { e.Handled = true; }
+                    if (value < -12 || value > 12) { e.Handled = true; }
                     break;
                 case "AngleFloat":
                     if ((e.KeyChar >= 48 && e.KeyChar <= 57) || e.KeyChar == 8 || e.KeyChar == 45 || e.KeyChar == 46) { e.Handled = false; }
@@ -185,10 +185,10 @@ namespace TaltaVel.Tools
                     if (nextText.Contains("-00")) { e.Handled = true; }
                     if (nextText.Contains("00") && nextText.IndexOf("00") == 0) { e.Handled = true; }
                     if (nextText.Contains(".") && nextText.Length - 1 - nextText.IndexOf(".") > 1) { e.Handled = true; }
-                    decimal.TryParse(nextText, out num);
+                    decimal.TryParse(nextText, out value);
                     // Uses the caller's min and max, unlike the Road cases that hard-code their
                     // ranges.
-                    if (num < min || num > max) { e.Handled = true; }
+                    if (value < min || value > max) { e.Handled = true; }
                     break;
                 case "RoadShiftHFloat":
                     if ((e.KeyChar >= 48 && e.KeyChar <= 57) || e.KeyChar == 8 || e.KeyChar == 45 || e.KeyChar == 46) { e.Handled = false; }
@@ -200,8 +200,8 @@ namespace TaltaVel.Tools
                     if (nextText.Contains("-00")) { e.Handled = true; }
                     if (nextText.Contains("00") && nextText.IndexOf("00") == 0) { e.Handled = true; }
                     if (nextText.Contains(".") && nextText.Length-1 - nextText.IndexOf(".") > 1) { e.Handled = true; }
-                    decimal.TryParse(nextText, out num);
-                    if (num < -25 || num > 25) { e.Handled = true; }
+                    decimal.TryParse(nextText, out value);
+                    if (value < -25 || value > 25) { e.Handled = true; }
                     break;
                 case "Road2To5Float":
                     if ((e.KeyChar >= 48 && e.KeyChar <= 57) || e.KeyChar == 8 || e.KeyChar == 46) { e.Handled = false; }
@@ -210,8 +210,8 @@ namespace TaltaVel.Tools
                     if (e.KeyChar == 8) { nextText = nextText.Replace("\b", ""); }
                     if (e.KeyChar == 46 && textValue.Contains(".")) { e.Handled = true; }
                     if (nextText.Contains("00") && nextText.IndexOf("00") == 0) { e.Handled = true; }
-                    decimal.TryParse(nextText, out num);
-                    if (num < 2 || num > 5) { e.Handled = true; }
+                    decimal.TryParse(nextText, out value);
+                    if (value < 2 || value > 5) { e.Handled = true; }
                     break;
                 case "InstallHeight":
                     if ((e.KeyChar >= 48 && e.KeyChar <= 57) || e.KeyChar == 8 || e.KeyChar == 46) { e.Handled = false; }
@@ -219,27 +219,27 @@ namespace TaltaVel.Tools
                     if (e.KeyChar == 46 && textValue.Contains(".")) { e.Handled = true; }
                     if (nextText.Contains("00") && nextText.IndexOf("00") == 0) { e.Handled = true; }
                     if (nextText.Contains(".") && nextText.Length - 1 - nextText.IndexOf(".") > 2) { e.Handled = true; }
-                    decimal.TryParse(nextText, out num);
-                    if (num < 0 || num > 25) { e.Handled = true; }
+                    decimal.TryParse(nextText, out value);
+                    if (value < 0 || value > 25) { e.Handled = true; }
                     break;
                 case "StopTarTime":
                     if ((e.KeyChar >= 48 && e.KeyChar <= 57) || e.KeyChar == 8){e.Handled = false;}
                     // Refuses a "0" typed in front of existing digits, while a lone "0" remains
                     // allowed.
                     if (e.KeyChar == 48 && nextText.Length != 1 && nextText.IndexOf((char)48) == 0){ e.Handled = true;}
-                    decimal.TryParse(nextText, out num);
+                    decimal.TryParse(nextText, out value);
                     // Empty text is let through so the box can be cleared, which the cases that
                     // always range-check do not permit when 0 is out of range.
-                    if (!string.IsNullOrEmpty(nextText) && (num < 0 || num > 255)) { e.Handled = true; }
+                    if (!string.IsNullOrEmpty(nextText) && (value < 0 || value > 255)) { e.Handled = true; }
                     break;
                 case "Sensitivity":
                     if ((e.KeyChar >= 48 && e.KeyChar <= 57) || e.KeyChar == 8 || e.KeyChar == 46) { e.Handled = false; }
                     if (e.KeyChar == 8) { nextText = nextText.Replace((char)8, ' ').Trim(); }
                     if (e.KeyChar == 46 && textValue.Contains(".")) { e.Handled = true; }
                     if (nextText.Contains("00") && nextText.IndexOf("00") == 0) { e.Handled = true; }
-                    decimal.TryParse(nextText, out num);
+                    decimal.TryParse(nextText, out value);
                     // Same empty-text allowance; the range comes from the caller.
-                    if (!string.IsNullOrEmpty(nextText) && (num < min || num > max)) { e.Handled = true; }
+                    if (!string.IsNullOrEmpty(nextText) && (value < min || value > max)) { e.Handled = true; }
                     break;
                 case "FloatZeroPointOne":
                     if ((e.KeyChar >= 48 && e.KeyChar <= 57) || e.KeyChar == 8 || e.KeyChar == 45 || e.KeyChar == 46) { e.Handled = false; }
@@ -255,8 +255,8 @@ namespace TaltaVel.Tools
                     // limits format.
                     if (min != max)
                     {
-                        decimal.TryParse(nextText, out num);
-                        if (num < min || num > max) { e.Handled = true; }
+                        decimal.TryParse(nextText, out value);
+                        if (value < min || value > max) { e.Handled = true; }
                     }
                     break;
                 case "FloatZeroPointZeroOne":
@@ -273,8 +273,8 @@ namespace TaltaVel.Tools
                     if (nextText.Contains(".") && nextText.Length - 1 - nextText.IndexOf(".") > 2) { e.Handled = true; }
                     if (min != max)
                     {
-                        decimal.TryParse(nextText, out num);
-                        if (num < min || num > max) { e.Handled = true; }
+                        decimal.TryParse(nextText, out value);
+                        if (value < min || value > max) { e.Handled = true; }
                     }
                     break;
                 case "IntOne":
@@ -287,8 +287,8 @@ namespace TaltaVel.Tools
                     if (nextText.Contains("00") && nextText.IndexOf("00") == 0) { e.Handled = true; }
                     if (min != max)
                     {
-                        decimal.TryParse(nextText, out num);
-                        if (num < min || num > max) { e.Handled = true; }
+                        decimal.TryParse(nextText, out value);
+                        if (value < min || value > max) { e.Handled = true; }
                     }
                     break;
                 case "IntTwo":
@@ -300,11 +300,11 @@ namespace TaltaVel.Tools
                     if (nextText.Contains("00") && nextText.IndexOf("00") == 0) { e.Handled = true; }
                     if (min != max)
                     {
-                        decimal.TryParse(nextText, out num);
+                        decimal.TryParse(nextText, out value);
                         // Accepts only even values; a number being typed must pass through even
                         // prefixes, so "13" and then "134" cannot be entered.
-                        if (num % 2 != 0){ e.Handled = true;}
-                        if (num < min || num > max) { e.Handled = true; }
+                        if (value % 2 != 0){ e.Handled = true;}
+                        if (value < min || value > max) { e.Handled = true; }
                     }
                     break;
                 case "FloatZeroPointTwo":
@@ -318,14 +318,14 @@ namespace TaltaVel.Tools
                     if (nextText.Contains(".") && nextText.Length - 1 - nextText.IndexOf(".") > 1) { e.Handled = true; }
                     if (min != max)
                     {
-                        decimal.TryParse(nextText, out num);
+                        decimal.TryParse(nextText, out value);
                         // Scales to tenths and truncates, so only even tenths pass: 1.2 gives 12
                         // and is accepted, 1.3 gives 13 and is rejected. The step is 0.2.
-                        int temp = (int)(num * 10);
+                        int tenths = (int)(value * 10);
                         // Every prefix is checked too, so an odd tenth cannot appear even briefly
                         // while typing.
-                        if (temp % 2 != 0) { e.Handled = true; }
-                        if (num < min || num > max) { e.Handled = true; }
+                        if (tenths % 2 != 0) { e.Handled = true; }
+                        if (value < min || value > max) { e.Handled = true; }
                     }
                     break;
                 case "RCS0Point5":
@@ -334,13 +334,13 @@ namespace TaltaVel.Tools
                     if (e.KeyChar == 46 && textValue.Contains(".")) { e.Handled = true; }
                     if (nextText.Contains("00") && nextText.IndexOf("00") == 0) { e.Handled = true; }
                     if (nextText.Contains(".") && nextText.Length - 1 - nextText.IndexOf(".") > 2) { e.Handled = true; }
-                    decimal.TryParse(nextText, out num);
+                    decimal.TryParse(nextText, out value);
                     // Dividing by 0.5 makes whole and half values integral, e.g. 12.5 gives 25.0
                     // and 12.3 gives 24.6, which is rejected.
-                    double temp2 = (double)num / 0.5;
+                    double halves = (double)value / 0.5;
                     // The lower bound of 10 applies once a second character is typed, so the first
                     // digit of a value such as "12" is let through.
-                    if ((num < 10 && nextText.Length > 1) || num > 25|| Math.Abs(temp2 - Math.Round(temp2)) >= 0.01) { e.Handled = true; }
+                    if ((value < 10 && nextText.Length > 1) || value > 25|| Math.Abs(halves - Math.Round(halves)) >= 0.01) { e.Handled = true; }
                     break;
                 case "UInt":
                     // Digits and Backspace reopen the key. Minus stays rejected here, so the sign
@@ -353,8 +353,8 @@ namespace TaltaVel.Tools
                     if (nextText.Contains("00") && nextText.IndexOf("00") == 0) { e.Handled = true; }
                     if (min != max)
                     {
-                        decimal.TryParse(nextText, out num);
-                        if (num < min || num > max) { e.Handled = true; }
+                        decimal.TryParse(nextText, out value);
+                        if (value < min || value > max) { e.Handled = true; }
                     }
                     break;
             }
