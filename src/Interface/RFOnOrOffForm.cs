@@ -291,7 +291,7 @@ namespace TaltaVel.Interface {
                         readDataRange.Clear();
                         bufferCount = comObject.GetBufferCount();
                         if(bufferCount > 0) {
-                            int redLen = comObject.Receiv(ref readDataRange, 0, bufferCount);
+                            int readLen = comObject.Receiv(ref readDataRange, 0, bufferCount);
                             receiveBuf.AddRange(readDataRange);
                             // A reply is 14 bytes: AA AA, a byte whose low nibble is 1, then 02,
                             // eight data bytes, and 55 55. So receiveBuf[9] is data byte 5, the
@@ -313,7 +313,7 @@ namespace TaltaVel.Interface {
                                     // On a bad header or tail, drop one byte and test again. This
                                     // lets the parser resync on a stream that starts mid-frame.
                                     receiveBuf.RemoveAt(0);
-                                    redLen = redLen - 1;
+                                    readLen = readLen - 1;
                                 }
                             }
                         }

@@ -40,7 +40,7 @@ namespace TaltaVel.Interface
             }
         }
 
-        private void RadarModeSetForm_Load(object sender, EventArgs e)
+        private void RadarBlindForm_Load(object sender, EventArgs e)
         {
             CarriagEvent();
             LoadLanguage();
@@ -735,7 +735,7 @@ namespace TaltaVel.Interface
             this.Name = "RadarBlindForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Radar Mode Set";
-            this.Load += new System.EventHandler(this.RadarModeSetForm_Load);
+            this.Load += new System.EventHandler(this.RadarBlindForm_Load);
             this.skinPanel1.ResumeLayout(false);
             this.skinPanel1.PerformLayout();
             this.panel1.ResumeLayout(false);
