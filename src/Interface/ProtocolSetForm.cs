@@ -172,7 +172,7 @@ namespace TaltaVel.Interface
                     // Same framing as the reply: a 4-byte header, the 8 command bytes and a 2-byte
                     // tail, 14 bytes in all.
                     List<byte> com_SendList = new List<byte>
-                    {0xAA, 0xAA, (byte)0x00, (byte)0x02};
+                    {0xAA, 0xAA, 0x00, 0x02};
                     com_SendList.AddRange(protocol);
                     com_SendList.Add(0x55);
                     com_SendList.Add(0x55);

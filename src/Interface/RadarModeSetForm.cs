@@ -5,7 +5,6 @@ using System.Threading;
 using System.Windows.Forms;
 using NanoradarLib;
 using TaltaVel.Model;
-using NanoradarLib;
 using System.Reflection;
 using System.Resources;
 using CCWin.SkinControl;
@@ -208,7 +207,7 @@ namespace TaltaVel.Interface
                 {
                     if (cmb_Id.SelectedIndex >= 0)
                     {
-                        Str_Array[0] = (byte)((uint)Str_Array[0] | (uint)2); // 3位
+                        Str_Array[0] = (byte)((uint)Str_Array[0] | 2); // 3位
                         // The ID takes bits 0-2 of byte 4 and the mode takes bit 3 and up. For
                         // example, ID 5 with mode 1 gives byte 0 = 0x0A and byte 4 = 0x0D.
                         Str_Array[4] = (byte)((uint)Str_Array[4] | ((uint)cmb_Id.SelectedIndex & 7));
@@ -219,7 +218,7 @@ namespace TaltaVel.Interface
                 {
                     if (cbb_Mode.SelectedIndex >= 0)
                     {
-                        Str_Array[0] = (byte)((uint)Str_Array[0] | (uint)8);//8位
+                        Str_Array[0] = (byte)((uint)Str_Array[0] | 8);//8位
                         Str_Array[4] = (byte)((uint)Str_Array[4] | ((uint)cbb_Mode.SelectedIndex << 3));
                     }
                 }
@@ -230,7 +229,7 @@ namespace TaltaVel.Interface
                     {
                         // In byte 5, bit 1 flags the RF value and bit 0 holds it. NVM uses bit 7
                         // of the same byte.
-                        Str_Array[5] = (byte)((uint)Str_Array[5] | (uint)2 | ((uint)cmb_RFOnOff.SelectedIndex & 1));
+                        Str_Array[5] = (byte)((uint)Str_Array[5] | 2 | ((uint)cmb_RFOnOff.SelectedIndex & 1));
                     }
                 }
                 // 灵敏度
@@ -267,7 +266,7 @@ namespace TaltaVel.Interface
                 {
                     if (cmb_SPI.SelectedIndex >= 0)
                     {
-                        Str_Array[7] = (byte)((uint)Str_Array[7] | (uint)2);
+                        Str_Array[7] = (byte)((uint)Str_Array[7] | 2);
                         Str_Array[7] = (byte)((uint)Str_Array[7] | ((uint)cmb_SPI.SelectedIndex & 1));
                     }
                 }
@@ -276,8 +275,8 @@ namespace TaltaVel.Interface
                 {
                     if (cbb_Nvm.SelectedIndex != -1)
                     {
-                        Str_Array[0] = (byte)((uint)Str_Array[0] | (uint)0x80); // 1位
-                        Str_Array[5] = (byte)((uint)Str_Array[5] | (uint)(((uint)cbb_Nvm.SelectedIndex & 1) << 7));
+                        Str_Array[0] = (byte)((uint)Str_Array[0] | 0x80); // 1位
+                        Str_Array[5] = (byte)((uint)Str_Array[5] | (((uint)cbb_Nvm.SelectedIndex & 1) << 7));
                     }
                 }
 
