@@ -134,9 +134,9 @@ namespace TaltaVel.Tools
         /// <summary>
         /// Validates one keystroke against a named field type by building the text the box would
         /// hold after it. Every branch starts from rejection and only opens for allowed characters.
-        /// Unknown type strings fall through the switch and reject every key. For types without
-        /// their own range, passing min equal to max (both default to zero) turns the range check
-        /// off.
+        /// Unknown type strings fall through the switch and reject every key. For the
+        /// FloatZeroPoint*, IntOne, IntTwo and UInt types, passing min equal to max (both default
+        /// to zero) turns the range check off; AngleFloat and Sensitivity always check min to max.
         /// </summary>
         static public void RestrictIn(object sender, string type, KeyPressEventArgs e, decimal min = 0, decimal max = 0)
         {
