@@ -23,12 +23,12 @@ namespace TaltaVel
             switch (ConfigXML.GetKeyString("System", multiItem))
             {
                 case "false":
-                    bool flag;
-                    // Named after the product, so every copy shares one mutex; flag is true only
-                    // in the copy that created it, which holds it until this block ends.
-                    using(Mutex ins = new Mutex(true, Application.ProductName, out flag))
+                    bool createdNew;
+                    // Named after the product, so every copy shares one mutex; createdNew is true
+                    // only in the copy that created it, which holds it until this block ends.
+                    using(Mutex ins = new Mutex(true, Application.ProductName, out createdNew))
                     {
-                        if (flag == true)
+                        if (createdNew == true)
                         {
                             Application.EnableVisualStyles();
                             Application.SetCompatibleTextRenderingDefault(false);
@@ -38,8 +38,8 @@ namespace TaltaVel
                             // the program ends without opening the main window.
                             if (!string.IsNullOrEmpty(UserInfo.GetInstance().UserWork_Info))
                             {
-                                MainForm mainFrom = new MainForm();
-                                mainFrom.ShowDialog();
+                                MainForm mainForm = new MainForm();
+                                mainForm.ShowDialog();
                             }
                             signInForm.Dispose();
                         }
@@ -64,8 +64,8 @@ namespace TaltaVel
                         signInForm.ShowDialog();
                         if (!string.IsNullOrEmpty(UserInfo.GetInstance().UserWork_Info))
                         {
-                            MainForm mainFrom = new MainForm();
-                            mainFrom.ShowDialog();
+                            MainForm mainForm = new MainForm();
+                            mainForm.ShowDialog();
                         }
                         signInForm.Dispose();
                         break;
