@@ -56,8 +56,8 @@ namespace TaltaVel
                 this.skinPictureBox1.SizeMode = PictureBoxSizeMode.CenterImage;
             }
 
-            this.txt_Name.SkinTxt.KeyDown += new KeyEventHandler(txt_Name_SkinTxt_KeyPress);
-            this.txt_PassWord.SkinTxt.KeyDown += new KeyEventHandler(txt_Pass_SkinTxt_KeyPress);
+            this.txt_Name.SkinTxt.KeyDown += new KeyEventHandler(txt_Name_SkinTxt_KeyDown);
+            this.txt_PassWord.SkinTxt.KeyDown += new KeyEventHandler(txt_Pass_SkinTxt_KeyDown);
             ts_System.Visible = PubClass.displayLanguaChange;
             ts_Color.Visible = PubClass.displayLanguaChange;
             if(!PubClass.displayLanguaChange)
@@ -128,7 +128,7 @@ namespace TaltaVel
             }
         }
 
-        private void txt_Name_SkinTxt_KeyPress(object sender, KeyEventArgs e)
+        private void txt_Name_SkinTxt_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -136,7 +136,7 @@ namespace TaltaVel
             }
         }
 
-        private void txt_Pass_SkinTxt_KeyPress(object sender, KeyEventArgs e)
+        private void txt_Pass_SkinTxt_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
