@@ -13,7 +13,7 @@ namespace TaltaVel
         /// True means the connection is not owned by this form. It turns false only when a handler
         /// creates its own connection.
         /// </summary>
-        public bool str_RadarSate = true;
+        public bool str_RadarState = true;
         public string str_IP = string.Empty;
         public string str_Port = string.Empty;
 
@@ -71,7 +71,7 @@ namespace TaltaVel
         {
             // The same ownership rule as the click handlers: a radar supplied by the caller is not
             // disconnected on close.
-            if (str_RadarSate == false)
+            if (str_RadarState == false)
             {
                 if (str_sRadar != null)
                 {
@@ -125,11 +125,11 @@ namespace TaltaVel
                 }
 
                 // With no radar handed in, this click opens its own connection and sets
-                // str_RadarSate false, so the connection is released below. A radar supplied from
+                // str_RadarState false, so the connection is released below. A radar supplied from
                 // outside is left open.
                 if (str_sRadar == null)
                 {
-                    str_RadarSate = false;
+                    str_RadarState = false;
                     // Port "8100" selects UDP, and any other port string selects TCP.
                     switch (str_Port)
                     {
@@ -147,7 +147,7 @@ namespace TaltaVel
                 if (str_sRadar.Online == false)
                 {
                     MessageBox.Show(MultiLanguage.LanguageText("ErrorInfo", "Error18"), MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    if (str_RadarSate == false)
+                    if (str_RadarState == false)
                     {
                         NsrRadarSdk.NsrSdk.Instance.CleanUp();
                         str_sRadar = null;
@@ -180,7 +180,7 @@ namespace TaltaVel
 
                 // Only a connection this form opened is disconnected, and only then is the SDK
                 // cleaned up.
-                if (str_RadarSate == false)
+                if (str_RadarState == false)
                 {
                     str_sRadar.DisConnect();//断开链接
                     NsrRadarSdk.NsrSdk.Instance.CleanUp();
@@ -236,7 +236,7 @@ namespace TaltaVel
 
                 if (str_sRadar == null)
                 {
-                    str_RadarSate = false;
+                    str_RadarState = false;
                     switch (str_Port)
                     {
                         case "8100":
@@ -251,7 +251,7 @@ namespace TaltaVel
                 if (str_sRadar.Online == false)
                 {
                     MessageBox.Show(MultiLanguage.LanguageText("ErrorInfo", "Error18"), MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    if (str_RadarSate == false)
+                    if (str_RadarState == false)
                     {
                         NsrRadarSdk.NsrSdk.Instance.CleanUp();
                         str_sRadar = null;
@@ -265,7 +265,7 @@ namespace TaltaVel
                 if (str_sRadar.SetHeartTime((byte)int.Parse(txt_Heartbeat.Text)) == true && str_sRadar.SetCoordinate(posi) == true) MessageBox.Show(MultiLanguage.LanguageText("ErrorInfo", "Error15"), MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 else MessageBox.Show(MultiLanguage.LanguageText("ErrorInfo", "Error14"), MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-                if (str_RadarSate == false)
+                if (str_RadarState == false)
                 {
                     str_sRadar.DisConnect();//断开链接
                     NsrRadarSdk.NsrSdk.Instance.CleanUp();
