@@ -284,12 +284,12 @@ namespace TaltaVel
                 //将默认网关封装到buffer中
                 cGateway.GetAddressBytes().CopyTo(buffer, 15);
 
-                byte xorByte = 0;
+                byte checksum = 0;
                 // The checksum is the byte-wise sum of bytes 2 through 18, keeping only the low 8
                 // bits. For example, a total of 0x1F3 stores 0xF3 in byte 19.
-                for (int i = 2; i < 19; i++) { xorByte = (byte)(xorByte + buffer[i]); }
+                for (int i = 2; i < 19; i++) { checksum = (byte)(checksum + buffer[i]); }
 
-                buffer[19] = xorByte;
+                buffer[19] = checksum;
                 //UDP通信修改雷达IP
                 mUdpA.Send(buffer, buffer.Length, mEPA);
                 mUdpA.Close();
