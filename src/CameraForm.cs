@@ -35,8 +35,7 @@ namespace TaltaVel
             switch (cb_Check)
             {
                 case 0:
-                    CameraPreview.DataInput input1 = mainInput;
-                    if (!cp.Preview(input1, PIC_Video.Handle))
+                    if (!cp.Preview(mainInput, PIC_Video.Handle))
                     {
                         MessageBox.Show(NanoradarLib.MultiLanguage.LanguageText("ErrorInfo", "Error16"), NanoradarLib.MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
@@ -50,8 +49,7 @@ namespace TaltaVel
                     }
                     break;
                 case 1:
-                    Camera_DAHUA.DataInput daInput = mainDaInput;
-                    str_logon = Camera_DAHUA.Login(daInput, PIC_Video.Handle);
+                    str_logon = Camera_DAHUA.Login(mainDaInput, PIC_Video.Handle);
                     // A zero handle means the login failed; a non-zero one is what Logout needs on
                     // close.
                     if (str_logon == System.IntPtr.Zero)

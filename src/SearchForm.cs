@@ -243,7 +243,6 @@ namespace TaltaVel
                                 return;
                             }
 
-                            IPAddress mIP = IPAddress.Parse(txt_IP.Text);
                             if (str_sRadars.SetIpAddress(IPAddress.Parse(txt_IP.Text), IPAddress.Parse(txt_Subnet.Text), IPAddress.Parse(txt_Gateway.Text)))
                             {
                                 MessageBox.Show(MultiLanguage.LanguageText("ErrorInfo", "Error15"), MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Information);
