@@ -22,7 +22,7 @@ namespace TaltaVel
         /// <summary>
         /// 定时存储目标数据
         /// </summary>
-        private void StoFunction(object obj, ElapsedEventArgs e)
+        private void StoFunction(object sender, ElapsedEventArgs e)
         {
             // Runs on a System.Timers thread, not the UI thread. Any failure is swallowed so that
             // one bad tick does not stop the timer.
@@ -33,21 +33,21 @@ namespace TaltaVel
                 // until at least that many targets are queued, and each file then holds exactly
                 // that many. A non-numeric value throws and is swallowed below, so saving silently
                 // stops until the setting is fixed.
-                int num = int.Parse(ConfigXML.GetKeyString("FileSize", "16"));
-                if (UserInfo.GetInstance().TarteData.Equals("Checked") && (this.str_Llist.Count >= num))
+                int recordsPerFile = int.Parse(ConfigXML.GetKeyString("FileSize", "16"));
+                if (UserInfo.GetInstance().TarteData.Equals("Checked") && (this.str_Llist.Count >= recordsPerFile))
                 {
                     // The name is built from the current time to the second, and the file is
                     // opened for appending, so two batches saved within the same second go into
                     // one file instead of overwriting each other.
                     string filePath = ConfigXML.GetKeyString("FileRoute", "C:\\SYRAVAN_Data\\") + @"\" + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss") + ".txt";
-                    IntPtr ptr = Marshal.AllocHGlobal(num);
-                    // Copy the oldest num records and drop them from the queue once they are
+                    IntPtr ptr = Marshal.AllocHGlobal(recordsPerFile);
+                    // Copy the oldest recordsPerFile records and drop them from the queue once they are
                     // written, so records arriving later stay queued for the next tick. If the write
                     // below fails, the batch stays queued for the next tick.
-                    List<TargetInfo.RadarTargetInfoStruct> list = this.str_Llist.GetRange(0, num);
+                    List<TargetInfo.RadarTargetInfoStruct> batch = this.str_Llist.GetRange(0, recordsPerFile);
                     using (StreamWriter writer = new StreamWriter(filePath, true, Encoding.UTF8))
                     {
-                        foreach (TargetInfo.RadarTargetInfoStruct info in list)
+                        foreach (TargetInfo.RadarTargetInfoStruct info in batch)
                         {
                             // The line layout depends on the link type: network links record the
                             // radar address, CAN records RCS, and serial records neither. The
@@ -76,8 +76,8 @@ namespace TaltaVel
                         writer.Flush();
                         writer.Close();
                     }
-                    this.str_Llist.RemoveRange(0, num);
-                    list.Clear();
+                    this.str_Llist.RemoveRange(0, recordsPerFile);
+                    batch.Clear();
                     Marshal.FreeHGlobal(ptr);
                 }
             }

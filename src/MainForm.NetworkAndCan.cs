@@ -172,8 +172,8 @@ namespace TaltaVel
 
                 if (sender is ToolStripMenuItem)
                 {
-                    ToolStripMenuItem obj = (ToolStripMenuItem)sender;
-                    switch (obj.Name)
+                    ToolStripMenuItem item = (ToolStripMenuItem)sender;
+                    switch (item.Name)
                     {
                         case "ts_Collection_Cali": //雷达强制校准采集数据
                             PubClass.Send(txt_RIP.Text, "A55A10FFD9010001EA");
@@ -595,10 +595,10 @@ namespace TaltaVel
                     }
                     Can_Functionl.str_BaudIndex = cmb_BaudRate.SelectedIndex.ToString();
             
-                    string str;
-                    if (PubClass.RadarTypeIsConnect(cb_Type.SelectedIndex, out str, "COM1", 0, "CAN"))
+                    string message;
+                    if (PubClass.RadarTypeIsConnect(cb_Type.SelectedIndex, out message, "COM1", 0, "CAN"))
                     {
-                        MessageBox.Show(str, MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(message, MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
 
@@ -776,55 +776,55 @@ namespace TaltaVel
         /// <summary>
         /// 解析雷达目标数据
         /// </summary>
-        public void RadarPktParseCan(ref TargetInfo.RadarPktValid_T obj, ref TargetInfo.RadarTargetInfoStruct RadarTargetInfo)
+        public void RadarPktParseCan(ref TargetInfo.RadarPktValid_T RadarPktValid, ref TargetInfo.RadarTargetInfoStruct RadarTargetInfo)
         {
             try
             {
                 // Range is a big-endian 16-bit count in centimetres, so bytes 0x01, 0x2C give 300
                 // * 0.01 = 3.00 m. This value is overwritten in both branches below.
-                double Range = (((obj.Param[2] << 8) + obj.Param[3]) * 0.01f);
+                double Range = (((RadarPktValid.Param[2] << 8) + RadarPktValid.Param[3]) * 0.01f);
                 double Angle = 0.0;
 
                 if (PubClass.tempareString.Contains(cb_Type.Text))
                 {
-                    RadarTargetInfo.ID = obj.Param[0] & 0x0F;
-                    RadarTargetInfo.Num = obj.Param[0] & 0x0F;
+                    RadarTargetInfo.ID = RadarPktValid.Param[0] & 0x0F;
+                    RadarTargetInfo.Num = RadarPktValid.Param[0] & 0x0F;
                     // For the types in tempareString, the high nibble of byte 0 extends range to
                     // 20 bits above bytes 2 and 3. For example, nibble 1 with bytes 0x00, 0x64
                     // gives (65536 + 100) * 0.01 = 656.36 m.
-                    Range = ((((obj.Param[0] >> 4) & 0x0F) << 16) + (obj.Param[2] << 8) + obj.Param[3]) * 0.01f;
-                    RadarTargetInfo.SNR = obj.Param[1] * 0.5;
-                    RadarTargetInfo.Type = obj.Param[4] & 0x0F;
-                    RadarTargetInfo.FC = (((obj.Param[4] >> 4) & 0x0F) * 0.1);
+                    Range = ((((RadarPktValid.Param[0] >> 4) & 0x0F) << 16) + (RadarPktValid.Param[2] << 8) + RadarPktValid.Param[3]) * 0.01f;
+                    RadarTargetInfo.SNR = RadarPktValid.Param[1] * 0.5;
+                    RadarTargetInfo.Type = RadarPktValid.Param[4] & 0x0F;
+                    RadarTargetInfo.FC = (((RadarPktValid.Param[4] >> 4) & 0x0F) * 0.1);
                     // This is an 11-bit speed in 0.1 steps, offset by -100. Raw 0 gives -100.0,
                     // and raw 1000 (0x3E8) gives 0.0.
-                    RadarTargetInfo.Velocity = ((((obj.Param[5] & 0x07) << 8) | obj.Param[6]) * 0.1) - 100.0;
+                    RadarTargetInfo.Velocity = ((((RadarPktValid.Param[5] & 0x07) << 8) | RadarPktValid.Param[6]) * 0.1) - 100.0;
                     // Types in tempareString carry no angle, so their targets always plot on the Y
                     // axis (X = 0).
                     Angle = 0.0;
                 }
                 else
                 {
-                    RadarTargetInfo.ID = obj.Param[0];
-                    RadarTargetInfo.Num = obj.Param[0];
-                    Range = (((obj.Param[2] << 8) + obj.Param[3]) * 0.01f);
+                    RadarTargetInfo.ID = RadarPktValid.Param[0];
+                    RadarTargetInfo.Num = RadarPktValid.Param[0];
+                    Range = (((RadarPktValid.Param[2] << 8) + RadarPktValid.Param[3]) * 0.01f);
                     // This is an 11-bit speed in 0.05 steps, offset by -35. Raw 700 gives 0.0, and
                     // the top raw value 2047 gives 67.35.
-                    RadarTargetInfo.Velocity = (((((obj.Param[5] & 0x07) << 8) | obj.Param[6]) * 0.05) - 35);
+                    RadarTargetInfo.Velocity = (((((RadarPktValid.Param[5] & 0x07) << 8) | RadarPktValid.Param[6]) * 0.05) - 35);
                     // SNR is byte 7 with 127 subtracted, so 127 reads as 0 and the range runs from
                     // -127 to 128.
-                    RadarTargetInfo.SNR = (obj.Param[7] - 127);
+                    RadarTargetInfo.SNR = (RadarPktValid.Param[7] - 127);
                     Angle = 0.0;
                     switch (cb_Type.Text)
                     {
                         case "CAR28F":
                             // CAR28F sends angle in whole degrees with an offset of 90. Byte value
                             // 90 is straight ahead, and 0 is -90.
-                            Angle = obj.Param[4] - 90; break;
+                            Angle = RadarPktValid.Param[4] - 90; break;
                         default:
                             // Other types use 7 bits in 2-degree steps, so raw 45 gives 0 degrees
                             // and raw 0 gives -90. The top bit of byte 4 is masked off.
-                            Angle = ((obj.Param[4] & 0x7F) * 2) - 90; break;
+                            Angle = ((RadarPktValid.Param[4] & 0x7F) * 2) - 90; break;
                     }
                 }
                 // Angle is measured from the Y axis, so sine gives X and cosine gives Y. At 30
@@ -838,7 +838,7 @@ namespace TaltaVel
                 
                 // RCS takes raw byte 1 in both layouts. In the tempareString layout that same byte
                 // also feeds SNR.
-                RadarTargetInfo.RCS = obj.Param[1];
+                RadarTargetInfo.RCS = RadarPktValid.Param[1];
                 RadarTargetInfo.SaveTime = DateTime.Now.ToString("HH:mm:ss.fff");
             }
             catch (Exception)
@@ -849,7 +849,7 @@ namespace TaltaVel
         /// <summary>
         /// 解析区域数据
         /// </summary>
-        private void AreaStatus(TargetInfo.RadarPktValid_T obj_T)
+        private void AreaStatus(TargetInfo.RadarPktValid_T RadarPktValid)
         {
             try
             {
@@ -860,10 +860,10 @@ namespace TaltaVel
                 // The corner coordinates are 13-bit and 11-bit fields packed across bytes 1 to 3
                 // (and 4 to 6), in 0.2 steps. Longitudinal has an offset of -500, and lateral has
                 // an offset of -204.6. Raw longitudinal 2500 gives 0.
-                areaInfo.p_LongOne = ((decimal)(((obj_T.Param[1] << 5) + (obj_T.Param[2] >> 3)) * 0.2M) - 500);
-                areaInfo.p_LatOne = ((decimal)((((obj_T.Param[2] & 0x07) << 8) + obj_T.Param[3]) * 0.2M) - 2046 * 0.1M);
-                areaInfo.p_LongTwo = ((decimal)(((obj_T.Param[4] << 5) + (obj_T.Param[5] >> 3)) * 0.2M) - 500);
-                areaInfo.p_LatTwo = ((decimal)((((obj_T.Param[5] & 0x07) << 8) + obj_T.Param[6]) * 0.2M) - 2046 * 0.1M);
+                areaInfo.p_LongOne = ((decimal)(((RadarPktValid.Param[1] << 5) + (RadarPktValid.Param[2] >> 3)) * 0.2M) - 500);
+                areaInfo.p_LatOne = ((decimal)((((RadarPktValid.Param[2] & 0x07) << 8) + RadarPktValid.Param[3]) * 0.2M) - 2046 * 0.1M);
+                areaInfo.p_LongTwo = ((decimal)(((RadarPktValid.Param[4] << 5) + (RadarPktValid.Param[5] >> 3)) * 0.2M) - 500);
+                areaInfo.p_LatTwo = ((decimal)((((RadarPktValid.Param[5] & 0x07) << 8) + RadarPktValid.Param[6]) * 0.2M) - 2046 * 0.1M);
                 // Clearing isFirst stops later 0x0402 packets from overwriting the area until the
                 // next CAN connect sets it again.
                 areaInfo.isFirst = false;

@@ -72,11 +72,11 @@ namespace TaltaVel
                     // This makes the next 0x0402 frame load the blind range again.
                     blindFirstRead = true;
                     str_AssList.Clear();//已回波上位机绘制
-                    // A true result means the model and link do not match, and text holds the
-                    // message. A non-numeric baud makes int.Parse throw into the outer catch.
-                    if (PubClass.RadarTypeIsConnect(cb_Type.SelectedIndex, out string text, cb_SerialNum.Text, int.Parse(cb_Bate.Text), "COM"))
+                    // A true result means the model and link do not match, and message holds the
+                    // text to show. A non-numeric baud makes int.Parse throw into the outer catch.
+                    if (PubClass.RadarTypeIsConnect(cb_Type.SelectedIndex, out string message, cb_SerialNum.Text, int.Parse(cb_Bate.Text), "COM"))
                     {
-                        MessageBox.Show(text,
+                        MessageBox.Show(message,
                        MultiLanguage.LanguageText("CurrencyInfo", "Prompt"),
                        MessageBoxButtons.OK,
                        MessageBoxIcon.Error);
@@ -198,10 +198,10 @@ namespace TaltaVel
                 case 0x0700:// 温度状态 8000
                     // The raw byte carries a 0x40 offset, so 0x5A (90) shows as 26℃. The span is
                     // -64 to 191.
-                    string ret = string.Format("{0}℃", e.DataReceived.Param[7] - 0x40);
+                    string temperature = string.Format("{0}℃", e.DataReceived.Param[7] - 0x40);
                     Invoke(new EventHandler(delegate
                     {
-                        lb_Tempare.Text = ret;
+                        lb_Tempare.Text = temperature;
                     }));
                     break;
                 default:
@@ -215,44 +215,44 @@ namespace TaltaVel
             {
                 // These defaults are recomputed in both branches below. Range is a big-endian
                 // 16-bit value times 0.01, so 0x03,0xE8 = 1000 gives 10.00.
-                double tempValue = (RadarPktValid.Param[2] * 256 + RadarPktValid.Param[3]) * 0.01f;
+                double range = (RadarPktValid.Param[2] * 256 + RadarPktValid.Param[3]) * 0.01f;
                 // The velocity is 11 bits (0 to 2047) times 0.05 minus 35, covering -35 to 67.35.
                 // A raw value of 700 gives 0.
-                double tempValue2 = (((RadarPktValid.Param[5] & 0x07) << 8) + RadarPktValid.Param[6]) * 0.05f - 35;
+                double velocity = (((RadarPktValid.Param[5] & 0x07) << 8) + RadarPktValid.Param[6]) * 0.05f - 35;
                 // The angle uses 7 bits times 2 minus 90, so a raw value of 45 gives 0 degrees and
                 // 0 gives -90.
-                double tempValue3 = (RadarPktValid.Param[4] & 0x7F) * 2 - 90;
+                double angle = (RadarPktValid.Param[4] & 0x7F) * 2 - 90;
                 if (PubClass.tempareString.Contains(this.cb_Type.Text))
                 {
                     RadarTargetInfo.ID = RadarPktValid.Param[0] & 0x0F;
                     RadarTargetInfo.Num = RadarPktValid.Param[0] & 0x0F;
                     //新增给目标信息中回波强度赋值
-                    tempValue = ((((RadarPktValid.Param[0] >> 4) & 0x0F) << 16) + (RadarPktValid.Param[2] << 8) + RadarPktValid.Param[3]) * 0.01f;
+                    range = ((((RadarPktValid.Param[0] >> 4) & 0x0F) << 16) + (RadarPktValid.Param[2] << 8) + RadarPktValid.Param[3]) * 0.01f;
                     RadarTargetInfo.SNR = RadarPktValid.Param[1] * 0.5;
                     RadarTargetInfo.Type = RadarPktValid.Param[4] & 0x0F;
                     RadarTargetInfo.FC = ((RadarPktValid.Param[4] >> 4) & 0x0F) * 0.1;
                     // This is an 11-bit raw value scaled by 0.1 with a 100 offset, covering -100.0
                     // to 104.7. A raw value of 1000 gives 0.
-                    tempValue2 = (float)((RadarPktValid.Param[5] & 0x07) << 8 | RadarPktValid.Param[6]) * 0.1 - 100;
+                    velocity = (float)((RadarPktValid.Param[5] & 0x07) << 8 | RadarPktValid.Param[6]) * 0.1 - 100;
                     // With the angle fixed at zero, XAxis below is always 0, so these targets plot
                     // along the Y axis only.
-                    tempValue3 = 0;//角度是0解决角度是90度
+                    angle = 0;//角度是0解决角度是90度
                 }
                 else
                 {
                     RadarTargetInfo.ID = RadarPktValid.Param[0];//表头ID
                     RadarTargetInfo.Num = RadarPktValid.Param[0];//列表编号
-                    tempValue = (RadarPktValid.Param[2] * 256 + RadarPktValid.Param[3]) * 0.01f;
-                    tempValue2 = (float)((RadarPktValid.Param[5] & 0x07) << 8 | RadarPktValid.Param[6]) * 0.05 - 35;//速度值
+                    range = (RadarPktValid.Param[2] * 256 + RadarPktValid.Param[3]) * 0.01f;
+                    velocity = (float)((RadarPktValid.Param[5] & 0x07) << 8 | RadarPktValid.Param[6]) * 0.05 - 35;//速度值
                     //新增给目标信息中回波强度赋值
                     RadarTargetInfo.SNR = RadarPktValid.Param[7] - 127;
-                    tempValue3 = (RadarPktValid.Param[4] & 0x7F) * 2 - 90;
+                    angle = (RadarPktValid.Param[4] & 0x7F) * 2 - 90;
                 }
-                RadarTargetInfo.XAxis = tempValue * Math.Sin(tempValue3 * Math.PI / 180);//转换为XY轴
-                RadarTargetInfo.YAxis = tempValue * Math.Cos(tempValue3 * Math.PI / 180);//转换为XY轴
-                RadarTargetInfo.Range = tempValue;
-                RadarTargetInfo.Angle = tempValue3;
-                RadarTargetInfo.Velocity = tempValue2;
+                RadarTargetInfo.XAxis = range * Math.Sin(angle * Math.PI / 180);//转换为XY轴
+                RadarTargetInfo.YAxis = range * Math.Cos(angle * Math.PI / 180);//转换为XY轴
+                RadarTargetInfo.Range = range;
+                RadarTargetInfo.Angle = angle;
+                RadarTargetInfo.Velocity = velocity;
                 RadarTargetInfo.RadarType = this.cb_Type.Text;
                 RadarTargetInfo.SaveTime = System.DateTime.Now.ToString("HH:mm:ss.fff");
 
@@ -303,9 +303,9 @@ namespace TaltaVel
                 if (this.rb_CAN.Checked)
                 {
                     Can_Functionl.str_BaudIndex = cmb_BaudRate.SelectedIndex.ToString();
-                    if (PubClass.RadarTypeIsConnect(cb_Type.SelectedIndex, out string text, "COM1", 0, "CAN"))
+                    if (PubClass.RadarTypeIsConnect(cb_Type.SelectedIndex, out string message, "COM1", 0, "CAN"))
                     {
-                        MessageBox.Show(text,
+                        MessageBox.Show(message,
                        MultiLanguage.LanguageText("CurrencyInfo", "Prompt"),
                        MessageBoxButtons.OK,
                        MessageBoxIcon.Error);
@@ -316,9 +316,9 @@ namespace TaltaVel
                 }
                 else if (this.rb_COM.Checked)
                 {
-                    if (PubClass.RadarTypeIsConnect(cb_Type.SelectedIndex, out string text, cb_SerialNum.Text, int.Parse(cb_Bate.Text), "COM"))
+                    if (PubClass.RadarTypeIsConnect(cb_Type.SelectedIndex, out string message, cb_SerialNum.Text, int.Parse(cb_Bate.Text), "COM"))
                     {
-                        MessageBox.Show(text,
+                        MessageBox.Show(message,
                        MultiLanguage.LanguageText("CurrencyInfo", "Prompt"),
                        MessageBoxButtons.OK,
                        MessageBoxIcon.Error);
@@ -349,9 +349,9 @@ namespace TaltaVel
                 if (this.rb_CAN.Checked)
                 {
                     Can_Functionl.str_BaudIndex = cmb_BaudRate.SelectedIndex.ToString();
-                    if (PubClass.RadarTypeIsConnect(cb_Type.SelectedIndex, out string text, "COM1", 0, "CAN"))
+                    if (PubClass.RadarTypeIsConnect(cb_Type.SelectedIndex, out string message, "COM1", 0, "CAN"))
                     {
-                        MessageBox.Show(text,
+                        MessageBox.Show(message,
                         MultiLanguage.LanguageText("CurrencyInfo", "Prompt"),
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Error);
@@ -362,9 +362,9 @@ namespace TaltaVel
                 }
                 else if (this.rb_COM.Checked)
                 {
-                    if (PubClass.RadarTypeIsConnect(cb_Type.SelectedIndex, out string text, cb_SerialNum.Text, int.Parse(cb_Bate.Text), "COM"))
+                    if (PubClass.RadarTypeIsConnect(cb_Type.SelectedIndex, out string message, cb_SerialNum.Text, int.Parse(cb_Bate.Text), "COM"))
                     {
-                        MessageBox.Show(text,
+                        MessageBox.Show(message,
                        MultiLanguage.LanguageText("CurrencyInfo", "Prompt"),
                        MessageBoxButtons.OK,
                        MessageBoxIcon.Error);
@@ -508,37 +508,37 @@ namespace TaltaVel
             string config = ConfigImpl.getConfigProperties(key);
             // The config value is a comma-separated list of field names. Empty entries, such as
             // one left by a trailing comma, are skipped.
-            string[] arr = config.Split(',');
-            for (int i = 0; i < arr.Length; i++)
+            string[] names = config.Split(',');
+            for (int i = 0; i < names.Length; i++)
             {
-                if (string.IsNullOrEmpty(arr[i]))
+                if (string.IsNullOrEmpty(names[i]))
                     continue;
                 // An unknown name throws here. The exception is logged, and the remaining names
                 // stay hidden.
-                GetControl(arr[i]).Visible = true;
+                GetControl(names[i]).Visible = true;
             }
-            MenuVisibleItem(key, arr, openDevice);
+            MenuVisibleItem(key, names, openDevice);
         }
 
         /// <summary>
         /// 通过字符串获取控件名称【注意】全局控件匹配
         /// </summary>
-        /// <param name="str"></param>
+        /// <param name="name"></param>
         /// <returns></returns>
-        private ToolStripMenuItem GetControl(string str)
+        private ToolStripMenuItem GetControl(string name)
         {
             // This matches only private instance fields of this form, ignoring case, so config
             // names must match designer field names apart from case.
-            return (ToolStripMenuItem)this.GetType().GetField(str, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase).GetValue(this);
+            return (ToolStripMenuItem)this.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase).GetValue(this);
         }
 
-        private void MenuVisibleItem(string key, string[] array, bool openDevice = false)
+        private void MenuVisibleItem(string key, string[] names, bool openDevice = false)
         {
-            if (array != null && array.Length > 0)
+            if (names != null && names.Length > 0)
             {
                 // Help needs both the IsHelp setting and a listing for this key. bool.Parse throws
                 // if the setting is not "true" or "false".
-                ts_Help.Visible = bool.Parse(ConfigXML.GetKeyString("IsHelp", "true")) && array.Contains("ts_Help");
+                ts_Help.Visible = bool.Parse(ConfigXML.GetKeyString("IsHelp", "true")) && names.Contains("ts_Help");
             }
             ts_Language.Visible = PubClass.displayLanguaChange;
             ts_Color.Visible = PubClass.displayLanguaChange;
@@ -547,11 +547,11 @@ namespace TaltaVel
                 l_Close.Location = new System.Drawing.Point(skinPanel3.Width - la_Close.Width, 0);
 
             // These entries, when listed, are shown only while no device is open.
-            if (array.Contains("ts_Radar"))
+            if (names.Contains("ts_Radar"))
                 ts_Radar.Visible = !openDevice;
-            if (array.Contains("ts_Upgrade"))
+            if (names.Contains("ts_Upgrade"))
                 ts_Upgrade.Visible = !openDevice;
-            if (array.Contains("ts_Search"))
+            if (names.Contains("ts_Search"))
                 ts_Search.Visible = !openDevice;
         }
 
@@ -563,9 +563,9 @@ namespace TaltaVel
             bool tempareVisible = false;
             if (!string.IsNullOrEmpty(PubClass.tempareString))
             {
-                var arr = PubClass.tempareString.Split(',');
+                var models = PubClass.tempareString.Split(',');
                 // The temperature label needs an exact match against the comma-separated entries.
-                if (arr.Contains(cb_Type.SelectedItem?.ToString() ?? ""))
+                if (models.Contains(cb_Type.SelectedItem?.ToString() ?? ""))
                     tempareVisible = true;
             }
             lb_Tempare.Visible = tempareVisible;

@@ -661,9 +661,9 @@ namespace TaltaVel
         /// <summary>
         /// 码率计时器事件
         /// </summary>
-        /// <param name="obj"></param>
+        /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void ReFunction(object obj, ElapsedEventArgs e)
+        private void ReFunction(object sender, ElapsedEventArgs e)
         {
             try
             {
