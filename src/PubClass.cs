@@ -122,19 +122,19 @@ namespace TaltaVel
         //查找输入控件为空的个数
         public static int ReNum(SkinPanel pan) {
 
-            int num = 0;
+            int count = 0;
             foreach (Control ctrl in pan.Controls)
             {
                 if(ctrl is CCWin.SkinControl.SkinTextBox)
                 {
-                    SkinTextBox text = ctrl as SkinTextBox;
-                    if (string.IsNullOrEmpty(text.Text)){
-                        num++;
+                    SkinTextBox textBox = ctrl as SkinTextBox;
+                    if (string.IsNullOrEmpty(textBox.Text)){
+                        count++;
                         break;
                     }
                 }
             }
-            return num;
+            return count;
         }
 
         //拖动位置的事件注册
@@ -284,12 +284,12 @@ namespace TaltaVel
         {
             // AzimuthAngle is the full width, so it is halved. The default of 10 accepts -5 to 5
             // inclusive. This parse sits outside the try, so a bad config value throws.
-            float f = float.Parse(NanoradarLib.ConfigXML.GetKeyString("AzimuthAngle","10"))/2.0f;
+            float halfAngle = float.Parse(NanoradarLib.ConfigXML.GetKeyString("AzimuthAngle","10"))/2.0f;
             try
             {
-                if (-f > azimuth)
+                if (-halfAngle > azimuth)
                     return false;
-                if (f < azimuth)
+                if (halfAngle < azimuth)
                     return false;
                 return true;
             }
@@ -651,42 +651,42 @@ namespace TaltaVel
         /// <summary>
         /// 获取DataGridView指定列中重复数据的个数
         /// </summary>
-        public static int RepetitionData(DataGridView dgv,string str) {
+        public static int RepetitionData(DataGridView dgv,string column) {
             // Counts rows whose value already appeared in an earlier row. For example, A, B, A, A
             // gives 2. A null cell value throws.
-            Dictionary<string, int> a = new Dictionary<string, int>();
-            List<int> ints = new List<int>();
+            Dictionary<string, int> seen = new Dictionary<string, int>();
+            List<int> repeatedRows = new List<int>();
             for (int i = 0; i < dgv.Rows.Count; i++)
             {
-                if (a.ContainsKey(dgv.Rows[i].Cells[str].Value.ToString()))
+                if (seen.ContainsKey(dgv.Rows[i].Cells[column].Value.ToString()))
                 {
-                    ints.Add(i);
+                    repeatedRows.Add(i);
                 }
                 else
                 {
-                    a.Add(dgv.Rows[i].Cells[str].Value.ToString(), i);
+                    seen.Add(dgv.Rows[i].Cells[column].Value.ToString(), i);
                 }
             }
-            return ints.Count;
+            return repeatedRows.Count;
         }
-        public static int RepetitionData(DataGridView dgv, string strF,string strS)
+        public static int RepetitionData(DataGridView dgv, string firstColumn,string secondColumn)
         {
             // Counts rows whose pair of values (first and second column) already appeared in an
             // earlier row; the pair is the key.
-            Dictionary<string, string> a = new Dictionary<string, string>();
-            List<int> ints = new List<int>();
+            Dictionary<string, string> seen = new Dictionary<string, string>();
+            List<int> repeatedRows = new List<int>();
             for (int i = 0; i < dgv.Rows.Count; i++)
             {
-                if (a.ContainsKey(dgv.Rows[i].Cells[strF].Value.ToString() + "\0" + dgv.Rows[i].Cells[strS].Value.ToString()))
+                if (seen.ContainsKey(dgv.Rows[i].Cells[firstColumn].Value.ToString() + "\0" + dgv.Rows[i].Cells[secondColumn].Value.ToString()))
                 {
-                    ints.Add(i);
+                    repeatedRows.Add(i);
                 }
                 else
                 {
-                    a.Add(dgv.Rows[i].Cells[strF].Value.ToString() + "\0" + dgv.Rows[i].Cells[strS].Value.ToString(), dgv.Rows[i].Cells[strS].Value.ToString());
+                    seen.Add(dgv.Rows[i].Cells[firstColumn].Value.ToString() + "\0" + dgv.Rows[i].Cells[secondColumn].Value.ToString(), dgv.Rows[i].Cells[secondColumn].Value.ToString());
                 }
             }
-            return ints.Count;
+            return repeatedRows.Count;
         }
         /// <summary>
         /// 是否为浮点数
@@ -765,7 +765,7 @@ namespace TaltaVel
         //检查监控端和被测端的型号是否一样
         public static bool RadarTypeIsConnect(int typeId, out string msg,string comNum = "COM1",int comPort = 0,string connType = "CAN") {
 
-            bool flag = true;
+            bool mismatch = true;
             msg = MultiLanguage.LanguageText("ErrorInfo", "Error70");
 
             if (byteIsType && typeId >= 0 && typeId <= 3)
@@ -831,8 +831,8 @@ namespace TaltaVel
                                         comRxBuf[3] == 0x06 && comRxBuf[12] == 0x55 && comRxBuf[13] == 0x55)
                                     {
                                         isUpFlagCom = true;
-                                        flag = comRxBuf[11] != typeId;
-                                        if (flag)
+                                        mismatch = comRxBuf[11] != typeId;
+                                        if (mismatch)
                                             msg = MultiLanguage.LanguageText("ErrorInfo", "Error70");
                                         else
                                             msg = "";
@@ -862,9 +862,9 @@ namespace TaltaVel
                 }
             }
             else
-                flag = false;
+                mismatch = false;
 
-            return flag;
+            return mismatch;
         }
 
         //设置logo

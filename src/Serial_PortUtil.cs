@@ -182,48 +182,48 @@ namespace TaltaVel
 			return SerialPort.GetPortNames();
 		}
 
-		public static void SetPortNameValues(ComboBox obj)
+		public static void SetPortNameValues(ComboBox comboBox)
 		{
-			obj.Items.Clear();
+			comboBox.Items.Clear();
 			foreach (string item in SerialPort.GetPortNames())
 			{
-				obj.Items.Add(item);
+				comboBox.Items.Add(item);
 			}
 		}
 
-		public static void SetBauRateValues(ComboBox obj)
+		public static void SetBauRateValues(ComboBox comboBox)
 		{
-			obj.Items.Clear();
-			foreach (int num in (int[])Enum.GetValues(typeof(PubClass.SerialPortBaudRates)))
+			comboBox.Items.Clear();
+			foreach (int value in (int[])Enum.GetValues(typeof(PubClass.SerialPortBaudRates)))
 			{
-				obj.Items.Add(num.ToString());
+				comboBox.Items.Add(value.ToString());
 			}
 		}
 
-		public static void SetDataBitsValues(ComboBox obj)
+		public static void SetDataBitsValues(ComboBox comboBox)
 		{
-			obj.Items.Clear();
-			foreach (int num in (int[])Enum.GetValues(typeof(PubClass.SerialPortDatabits)))
+			comboBox.Items.Clear();
+			foreach (int value in (int[])Enum.GetValues(typeof(PubClass.SerialPortDatabits)))
 			{
-				obj.Items.Add(num.ToString());
+				comboBox.Items.Add(value.ToString());
 			}
 		}
 
-		public static void SetParityValues(ComboBox obj)
+		public static void SetParityValues(ComboBox comboBox)
 		{
-			obj.Items.Clear();
+			comboBox.Items.Clear();
 			foreach (string item in Enum.GetNames(typeof(Parity)))
 			{
-				obj.Items.Add(item);
+				comboBox.Items.Add(item);
 			}
 		}
 
-		public static void SetStopBitValues(ComboBox obj)
+		public static void SetStopBitValues(ComboBox comboBox)
 		{
-			obj.Items.Clear();
+			comboBox.Items.Clear();
 			foreach (string item in Enum.GetNames(typeof(StopBits)))
 			{
-				obj.Items.Add(item);
+				comboBox.Items.Add(item);
 			}
 		}
 
@@ -237,7 +237,7 @@ namespace TaltaVel
 			{
 				if (!this.str_Close)
 				{
-					int num2 = 0;
+					int frames = 0;
 					this.lis_Invoke = true;
 					int bytesToRead = this.comPort.BytesToRead;
 					// Reads once a whole frame's 14 bytes are waiting; smaller arrivals stay in the
@@ -250,12 +250,12 @@ namespace TaltaVel
 						{
 							bytesToRead = 4095;
 						}
-						byte[] buffer = new byte[bytesToRead];
-						this.comPort.Read(buffer, 0, bytesToRead);
-						this.buffer.AddRange(buffer);
+						byte[] received = new byte[bytesToRead];
+						this.comPort.Read(received, 0, bytesToRead);
+						this.buffer.AddRange(received);
 						// At most 100 frames are handled per event, so a large backlog cannot hold
 						// the handler indefinitely; leftover bytes stay in the list.
-						while (this.buffer.Count >= 14 && num2 < 100)
+						while (this.buffer.Count >= 14 && frames < 100)
 						{
 							// On any header or trailer mismatch the list drops one byte and
 							// retries, resynchronizing byte by byte.
@@ -293,7 +293,7 @@ namespace TaltaVel
 								// Frame is removed only after subscribers have run, so a throwing
 								// subscriber leaves it in the list to be seen again.
 								this.buffer.RemoveRange(0, 14);
-								num2++;
+								frames++;
 							}
 						}
 						return;
@@ -351,9 +351,9 @@ namespace TaltaVel
 			// Clears stale input first so the reply read afterwards belongs to this request.
 			this.comPort.DiscardInBuffer();
 			this.comPort.Write(SendData, 0, SendData.Length);
-			int num = 0;
+			int tries = 0;
 			int result = 0;
-			while (num++ < Overtime && this.comPort.BytesToRead < ReceiveData.Length)
+			while (tries++ < Overtime && this.comPort.BytesToRead < ReceiveData.Length)
 			{
 				Thread.Sleep(1);
 			}

@@ -43,85 +43,85 @@ namespace TaltaVel
 			{
 				this._X[tar.Num] = tar.XAxis;
 				this._Y[tar.Num] = tar.YAxis;
-				string str = string.Empty;
-				string str2 = "ID=" + tar.ID.ToString() + " ";
-				string str3 = "A=" + tar.Angle.ToString("f2") + "° ";
-				string str4 = "R= " + tar.Range.ToString("f2") + "m ";
-				string str5 = "V= " + tar.Velocity.ToString("f2") + "m/s ";
-				string text;
+				string label = string.Empty;
+				string idText = "ID=" + tar.ID.ToString() + " ";
+				string angleText = "A=" + tar.Angle.ToString("f2") + "° ";
+				string rangeText = "R= " + tar.Range.ToString("f2") + "m ";
+				string speedText = "V= " + tar.Velocity.ToString("f2") + "m/s ";
+				string typeText;
 				// Type codes 1, 2 and 3 get localized names only for this radar type; other codes
 				// and types show the raw number.
 				if (string.Compare("NSR-Series", tar.RadarType, false) == 0)
 				{
-					string text2 = tar.Type.ToString();
-					if (!(text2 == "1"))
+					string typeCode = tar.Type.ToString();
+					if (!(typeCode == "1"))
 					{
-						if (!(text2 == "2"))
+						if (!(typeCode == "2"))
 						{
-							if (!(text2 == "3"))
+							if (!(typeCode == "3"))
 							{
-								text = "Type= " + tar.Type.ToString() + " ";
+								typeText = "Type= " + tar.Type.ToString() + " ";
 							}
 							else
 							{
-								text = "Type= " + MultiLanguage.LanguageText("TxtForm", "tree") + " ";
+								typeText = "Type= " + MultiLanguage.LanguageText("TxtForm", "tree") + " ";
 							}
 						}
 						else
 						{
-							text = "Type= " + MultiLanguage.LanguageText("TxtForm", "human") + " ";
+							typeText = "Type= " + MultiLanguage.LanguageText("TxtForm", "human") + " ";
 						}
 					}
 					else
 					{
-						text = "Type= " + MultiLanguage.LanguageText("TxtForm", "vehicle") + " ";
+						typeText = "Type= " + MultiLanguage.LanguageText("TxtForm", "vehicle") + " ";
 					}
 				}
 				else
 				{
-					text = "Type= " + tar.Type.ToString() + " ";
+					typeText = "Type= " + tar.Type.ToString() + " ";
 				}
-				string str6 = "SNR= " + tar.SNR.ToString("f2") + " ";
+				string snrText = "SNR= " + tar.SNR.ToString("f2") + " ";
 				if (PubClass.b_Target_ID.Equals("Checked"))
 				{
-					str += str2;
+					label += idText;
 				}
 				if (UserInfo.GetInstance().Angle.Equals("Checked"))
 				{
-					str += str3;
+					label += angleText;
 				}
 				if (UserInfo.GetInstance().Rang.Equals("Checked"))
 				{
-					str += str4;
+					label += rangeText;
 				}
 				if (UserInfo.GetInstance().Ver.Equals("Checked"))
 				{
-					str += str5;
+					label += speedText;
 				}
 				if (UserInfo.GetInstance().Rcs.Equals("Checked"))
 				{
-					str += text;
+					label += typeText;
 				}
 				if (PubClass.b_Target_SNR.Equals("Checked"))
 				{
-					str += str6;
+					label += snrText;
 				}
 				if (PubClass.tempareString.Contains(tar.RadarType))
 				{
-					str = str + "FC=" + tar.FC.ToString("f1");
+					label = label + "FC=" + tar.FC.ToString("f1");
 				}
-				this._PlotText[tar.Num] = str;
+				this._PlotText[tar.Num] = label;
 				this.str_XHlist.Add(tar.XAxis);
 				this.str_YHlist.Add(tar.YAxis);
 				// History limit is read from configuration on each call, default 50; a non-numeric
 				// value throws and the target is skipped.
-				int num = int.Parse(ConfigXML.GetKeyString("ClearPoint", "50"));
+				int clearPoint = int.Parse(ConfigXML.GetKeyString("ClearPoint", "50"));
 				// With limit 50, the 51st point drops the oldest 50, leaving 1, and wipes all
 				// current points and labels, not only the history.
-				if (this.str_XHlist.Count > num)
+				if (this.str_XHlist.Count > clearPoint)
 				{
-					this.str_XHlist.RemoveRange(0, num);
-					this.str_YHlist.RemoveRange(0, num);
+					this.str_XHlist.RemoveRange(0, clearPoint);
+					this.str_YHlist.RemoveRange(0, clearPoint);
 					Array.Clear(this._X, 0, this._X.Length);
 					Array.Clear(this._Y, 0, this._Y.Length);
 					Array.Clear(this._PlotText, 0, this._PlotText.Length);
@@ -147,79 +147,79 @@ namespace TaltaVel
 			{
 				this._X[tar.Num] = tar.XAxis;
 				this._Y[tar.Num] = tar.YAxis;
-				string str = string.Empty;
-				string str2 = "ID=" + tar.ID.ToString() + " ";
-				string str3 = "A=" + tar.Angle.ToString("f2") + "° ";
-				string str4 = "R= " + tar.Range.ToString("f2") + "m ";
-				string str5 = "V= " + tar.Velocity.ToString("f2") + "m/s ";
-				string text;
+				string label = string.Empty;
+				string idText = "ID=" + tar.ID.ToString() + " ";
+				string angleText = "A=" + tar.Angle.ToString("f2") + "° ";
+				string rangeText = "R= " + tar.Range.ToString("f2") + "m ";
+				string speedText = "V= " + tar.Velocity.ToString("f2") + "m/s ";
+				string typeText;
 				if (string.Compare("NSR-Series", tar.RadarType, false) == 0)
 				{
-					string text2 = tar.Type.ToString();
-					if (!(text2 == "1"))
+					string typeCode = tar.Type.ToString();
+					if (!(typeCode == "1"))
 					{
-						if (!(text2 == "2"))
+						if (!(typeCode == "2"))
 						{
-							if (!(text2 == "3"))
+							if (!(typeCode == "3"))
 							{
-								text = "Type= " + tar.Type.ToString() + " ";
+								typeText = "Type= " + tar.Type.ToString() + " ";
 							}
 							else
 							{
-								text = "Type= " + MultiLanguage.LanguageText("TxtForm", "tree") + " ";
+								typeText = "Type= " + MultiLanguage.LanguageText("TxtForm", "tree") + " ";
 							}
 						}
 						else
 						{
-							text = "Type= " + MultiLanguage.LanguageText("TxtForm", "human") + " ";
+							typeText = "Type= " + MultiLanguage.LanguageText("TxtForm", "human") + " ";
 						}
 					}
 					else
 					{
-						text = "Type= " + MultiLanguage.LanguageText("TxtForm", "vehicle") + " ";
+						typeText = "Type= " + MultiLanguage.LanguageText("TxtForm", "vehicle") + " ";
 					}
 				}
 				else
 				{
-					text = "Type= " + tar.Type.ToString() + " ";
+					typeText = "Type= " + tar.Type.ToString() + " ";
 				}
-				string str6 = "SNR= " + tar.SNR.ToString("f2") + " ";
+				string snrText = "SNR= " + tar.SNR.ToString("f2") + " ";
 				if (PubClass.b_Target_ID.Equals("Checked"))
 				{
-					str += str2;
+					label += idText;
 				}
 				if (UserInfo.GetInstance().Angle.Equals("Checked"))
 				{
-					str += str3;
+					label += angleText;
 				}
 				if (UserInfo.GetInstance().Rang.Equals("Checked"))
 				{
-					str += str4;
+					label += rangeText;
 				}
 				if (UserInfo.GetInstance().Ver.Equals("Checked"))
 				{
-					str += str5;
+					label += speedText;
 				}
 				if (UserInfo.GetInstance().Rcs.Equals("Checked"))
 				{
-					str += text;
+					label += typeText;
 				}
 				if (PubClass.b_Target_SNR.Equals("Checked"))
 				{
-					str += str6;
+					label += snrText;
 				}
 				if (PubClass.tempareString.Contains(tar.RadarType))
 				{
-					str = str + "FC=" + tar.FC.ToString("f1");
+					label = label + "FC=" + tar.FC.ToString("f1");
 				}
-				this._PlotText[tar.Num] = str;
+				this._PlotText[tar.Num] = label;
 				this.str_XHlist.Add(tar.XAxis);
 				this.str_YHlist.Add(tar.YAxis);
-				int num = int.Parse(ConfigXML.GetKeyString("ClearPoint", "50"));
-				if (this.str_XHlist.Count > num)
+				int clearPoint = int.Parse(ConfigXML.GetKeyString("ClearPoint", "50"));
+				if (this.str_XHlist.Count > clearPoint)
 				{
-					this.str_XHlist.RemoveRange(0, num);
-					this.str_YHlist.RemoveRange(0, num);
+					this.str_XHlist.RemoveRange(0, clearPoint);
+					this.str_YHlist.RemoveRange(0, clearPoint);
 					Array.Clear(this._X, 0, this._X.Length);
 					Array.Clear(this._Y, 0, this._Y.Length);
 					Array.Clear(this._PlotText, 0, this._PlotText.Length);
