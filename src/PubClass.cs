@@ -763,7 +763,7 @@ namespace TaltaVel
         }
 
         //检查监控端和被测端的型号是否一样
-        public static bool RadarTypeIsConnect(int typeId, out string msg,string comNum = "COM1",int comPort = 0,string connType = "CAN") {
+        public static bool RadarTypeIsConnect(int typeId, out string msg,string comNum = "COM1",int baudRate = 0,string connType = "CAN") {
 
             bool mismatch = true;
             msg = MultiLanguage.LanguageText("ErrorInfo", "Error70");
@@ -798,7 +798,7 @@ namespace TaltaVel
                     COMForUpgrade comForUpgrad = new COMForUpgrade();
                     try
                     {
-                        if (!comForUpgrad.OpenDevice(comNum, comPort))
+                        if (!comForUpgrad.OpenDevice(comNum, baudRate))
                         {
                             comForUpgrad = null;
                             msg = MultiLanguage.LanguageText("ErrorInfo", "Error69");
