@@ -40,7 +40,6 @@ namespace TaltaVel
                     // opened for appending, so two batches saved within the same second go into
                     // one file instead of overwriting each other.
                     string filePath = ConfigXML.GetKeyString("FileRoute", "C:\\SYRAVAN_Data\\") + @"\" + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss") + ".txt";
-                    IntPtr ptr = Marshal.AllocHGlobal(recordsPerFile);
                     // Copy the oldest recordsPerFile records and drop them from the queue once they are
                     // written, so records arriving later stay queued for the next tick. If the write
                     // below fails, the batch stays queued for the next tick.
@@ -78,7 +77,6 @@ namespace TaltaVel
                     }
                     this.str_Llist.RemoveRange(0, recordsPerFile);
                     batch.Clear();
-                    Marshal.FreeHGlobal(ptr);
                 }
             }
             catch (System.Exception)

@@ -478,10 +478,7 @@ namespace TaltaVel
             str_Project = ConfigXMLRadar.getInstance().OpenXML();
             foreach (ConfigXMLRadar.RadarType ty in str_Project.radar)
             {
-                ComboBox radarItem = new ComboBox();
-                radarItem.Text = ty.name;
-                cb_Type.Items.Add(radarItem.Text);
-                radarItem.Tag = ty.id;
+                cb_Type.Items.Add(ty.name ?? string.Empty);
             }
             //如果找到对应设备型号，则选择对应的型号，否则选择第一个
             if (cb_Type.Items.Contains(str_RadarName)) cb_Type.Text = str_RadarName;

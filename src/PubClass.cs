@@ -755,11 +755,9 @@ namespace TaltaVel
                     }
                 }
             }
-            byte[] returnV;
             // BitConverter uses machine byte order. On little-endian Windows the low byte comes
             // first, which is the order Modbus sends the CRC.
-            returnV = BitConverter.GetBytes(CRC);
-            return returnV;
+            return BitConverter.GetBytes(CRC);
         }
 
         //检查监控端和被测端的型号是否一样
