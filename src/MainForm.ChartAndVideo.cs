@@ -552,7 +552,7 @@ namespace TaltaVel
                 // The button's state is read from its current text. Changing the language while
                 // the video is running makes the button text "close" match no open branch, so the
                 // next click goes to the stop path.
-                if (but_Video.Text.ToString().Equals(MultiLanguage.LanguageText("MainForm", "but_Video")))
+                if (but_Video.Text.Equals(MultiLanguage.LanguageText("MainForm", "but_Video")))
                 {
                     if (string.IsNullOrEmpty(txt_Name.Text.Trim()) || string.IsNullOrEmpty(txt_Pass.Text.Trim()) || !PubClass.IsIP(txt_IP.Text.Trim()))
                     {

@@ -183,7 +183,7 @@ namespace TaltaVel
                             // The menu text tells whether capture is on. Starting one capture mode
                             // disables the other two until the same item is clicked again to send
                             // the stop command.
-                            if (ts_Collection_Or.Text.ToString().Equals(MultiLanguage.LanguageText("MainForm", "ts_Collection_Or")))
+                            if (ts_Collection_Or.Text.Equals(MultiLanguage.LanguageText("MainForm", "ts_Collection_Or")))
                             {
                                 PubClass.Send(txt_RIP.Text, "A55A10FF23030001000036");
                                 SetCollection(false);
@@ -202,7 +202,7 @@ namespace TaltaVel
                             break;
 
                         case "ts_Collection_Per": //百分比数据采集
-                            if (ts_Collection_Per.Text.ToString().Equals(MultiLanguage.LanguageText("MainForm", "ts_Collection_Per")))
+                            if (ts_Collection_Per.Text.Equals(MultiLanguage.LanguageText("MainForm", "ts_Collection_Per")))
                             {
                                 PubClass.Send(txt_RIP.Text, "A55A10FF23030000010036");
                                 SetCollection(false);
@@ -254,10 +254,10 @@ namespace TaltaVel
                 {
                     case "ChineseSimplified":
                         // The manual is chosen by UI language. Any other language opens nothing.
-                        System.Diagnostics.Process.Start(Application.StartupPath.ToString() + "\\SYRAVAN_Help\\SYRAVAN Tools管理系统使用手册V1.0.5.pdf");
+                        System.Diagnostics.Process.Start(Application.StartupPath + "\\SYRAVAN_Help\\SYRAVAN Tools管理系统使用手册V1.0.5.pdf");
                         break;
                     case "English":
-                        System.Diagnostics.Process.Start(Application.StartupPath.ToString() + "\\SYRAVAN_Help\\SYRAVAN Tools Management System User Manual V1.0.3.pdf");
+                        System.Diagnostics.Process.Start(Application.StartupPath + "\\SYRAVAN_Help\\SYRAVAN Tools Management System User Manual V1.0.3.pdf");
                         break;
                 }
             }
@@ -275,9 +275,9 @@ namespace TaltaVel
             {
                 case "Camera":
                     ConfigXML.SetKeyValue("CameraManufacturer", cb_Manufacturer.SelectedIndex.ToString());
-                    ConfigXML.SetKeyValue("CameraUser", txt_Name.Text.ToString());
+                    ConfigXML.SetKeyValue("CameraUser", txt_Name.Text);
                     ConfigXML.SetKeyValue("CameraPassWord", txt_Pass.Text.Trim());
-                    ConfigXML.SetKeyValue("CameraIP", txt_IP.Text.ToString());
+                    ConfigXML.SetKeyValue("CameraIP", txt_IP.Text);
                     break;
                 case "Chart":
                     ConfigXML.SetKeyValue("AreaX", txt_X.Text.Trim());
@@ -860,10 +860,10 @@ namespace TaltaVel
                 // The corner coordinates are 13-bit and 11-bit fields packed across bytes 1 to 3
                 // (and 4 to 6), in 0.2 steps. Longitudinal has an offset of -500, and lateral has
                 // an offset of -204.6. Raw longitudinal 2500 gives 0.
-                areaInfo.p_LongOne = ((decimal)(((RadarPktValid.Param[1] << 5) + (RadarPktValid.Param[2] >> 3)) * 0.2M) - 500);
-                areaInfo.p_LatOne = ((decimal)((((RadarPktValid.Param[2] & 0x07) << 8) + RadarPktValid.Param[3]) * 0.2M) - 2046 * 0.1M);
-                areaInfo.p_LongTwo = ((decimal)(((RadarPktValid.Param[4] << 5) + (RadarPktValid.Param[5] >> 3)) * 0.2M) - 500);
-                areaInfo.p_LatTwo = ((decimal)((((RadarPktValid.Param[5] & 0x07) << 8) + RadarPktValid.Param[6]) * 0.2M) - 2046 * 0.1M);
+                areaInfo.p_LongOne = ((((RadarPktValid.Param[1] << 5) + (RadarPktValid.Param[2] >> 3)) * 0.2M) - 500);
+                areaInfo.p_LatOne = (((((RadarPktValid.Param[2] & 0x07) << 8) + RadarPktValid.Param[3]) * 0.2M) - 2046 * 0.1M);
+                areaInfo.p_LongTwo = ((((RadarPktValid.Param[4] << 5) + (RadarPktValid.Param[5] >> 3)) * 0.2M) - 500);
+                areaInfo.p_LatTwo = (((((RadarPktValid.Param[5] & 0x07) << 8) + RadarPktValid.Param[6]) * 0.2M) - 2046 * 0.1M);
                 // Clearing isFirst stops later 0x0402 packets from overwriting the area until the
                 // next CAN connect sets it again.
                 areaInfo.isFirst = false;

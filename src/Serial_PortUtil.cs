@@ -278,7 +278,7 @@ namespace TaltaVel
 							else
 							{
 								// Example: bytes 2 and 3 of 0x34 and 0x12 give ID 0x1234.
-								this.radarPktValid.ID = (ushort)((int)this.buffer[3] * 256 + (int)this.buffer[2]);
+								this.radarPktValid.ID = (ushort)(this.buffer[3] * 256 + this.buffer[2]);
 								// A fresh Param array per frame keeps frames raised earlier from
 								// sharing the array overwritten here.
 								this.radarPktValid.Param = new byte[8];
