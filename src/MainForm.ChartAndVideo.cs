@@ -183,9 +183,9 @@ namespace TaltaVel
             {
                 if (cb_Speed.Text.Equals("Y"))
                 {
-                    // The speed is written as one hex byte. Values above 255 give more than two
-                    // hex digits, and only data[0] is sent. A value that does not parse throws,
-                    // and the exception is swallowed, so nothing is sent.
+                    // The speed is written as one hex byte. Above 255 an odd number of hex digits
+                    // makes HexToByte throw, and an even number sends only data[0], the high byte.
+                    // A throw, like a value that does not parse, is swallowed, so nothing is sent.
                     byte[] data = PubClass.HexToByte(Convert.ToString(int.Parse(txt_Speed.Text.Trim()), 16).PadLeft(2, '0'));
                     // The same speed byte goes in positions 0 and 3 of the 8-byte frame, and byte
                     // 4 is set to 1. The frame is sent with the CAN identifier 1760 (0x6E0).

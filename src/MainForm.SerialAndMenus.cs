@@ -259,8 +259,8 @@ namespace TaltaVel
                 //目标数据标识位为true数据保存
                 if (UserInfo.GetInstance().TarteData.Equals("Checked"))
                 {
-                    // This list keeps growing while saving is enabled and is cleared only when the
-                    // port closes.
+                    // This list keeps growing while saving is enabled; the save timer takes off each
+                    // batch it has written, and closing the port clears it.
                     this.str_Llist.Add(RadarTargetInfo);
                 }
             }
@@ -527,7 +527,7 @@ namespace TaltaVel
         /// <returns></returns>
         private ToolStripMenuItem GetControl(string name)
         {
-            // This matches only private instance fields of this form, ignoring case, so config
+            // This matches only non-public instance fields of this form, ignoring case, so config
             // names must match designer field names apart from case.
             return (ToolStripMenuItem)this.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase).GetValue(this);
         }
