@@ -46,7 +46,7 @@ namespace TaltaVel
                 if (string.Compare("SP15", cb_Type.Text, true) == 0)
                 {
                     RadarAreaForSP15Form form = new RadarAreaForSP15Form();
-                    form.con_Sign = b_Sate;
+                    form.con_Sign = b_State;
 
                     if (rb_CAN.Checked)
                     {
@@ -65,7 +65,7 @@ namespace TaltaVel
                 else
                 {
                     RadarAreaSetForm form = new RadarAreaSetForm();
-                    form.con_Sign = b_Sate;
+                    form.con_Sign = b_State;
 
                     if (rb_CAN.Checked)
                     {
@@ -308,40 +308,40 @@ namespace TaltaVel
         /// <summary>
         /// 线程状态
         /// </summary>
-        private void ThreadState(int str_Type, bool str_Sate)
+        private void ThreadState(int str_Type, bool str_State)
         {
             switch (str_Type)
             {
                 case 0: //关闭线程
-                    str_Transmission.Enabled = str_Sate;
-                    str_SaveData.Enabled = str_Sate;
-                    str_RefreshRate.Enabled = str_Sate;
+                    str_Transmission.Enabled = str_State;
+                    str_SaveData.Enabled = str_State;
+                    str_RefreshRate.Enabled = str_State;
                     // Stop is called as well as setting Enabled, so the refresh timer halts even
-                    // when str_Sate is true.
+                    // when str_State is true.
                     str_RefreshRate.Stop();
                     break;
                 case 1: //优化刷新线程
-                    str_Transmission.Enabled = str_Sate;
-                    str_SaveData.Enabled = str_Sate;
-                    str_RefreshRate.Enabled = str_Sate;
+                    str_Transmission.Enabled = str_State;
+                    str_SaveData.Enabled = str_State;
+                    str_RefreshRate.Enabled = str_State;
                     break;
                 case 2: //优化保存线程
-                    str_Transmission.Enabled = str_Sate;
-                    // In modes 2 and 3, the listed timers are driven opposite to str_Sate. So
+                    str_Transmission.Enabled = str_State;
+                    // In modes 2 and 3, the listed timers are driven opposite to str_State. So
                     // ThreadState(2, false) after a TCP connect turns the save timer on and the
                     // others off.
-                    str_SaveData.Enabled = !str_Sate;
-                    str_RefreshRate.Enabled = str_Sate;
+                    str_SaveData.Enabled = !str_State;
+                    str_RefreshRate.Enabled = str_State;
                     break;
                 case 3: //优化转发线程
-                    str_Transmission.Enabled = str_Sate;
-                    str_SaveData.Enabled = !str_Sate;
-                    str_RefreshRate.Enabled = !str_Sate;
+                    str_Transmission.Enabled = str_State;
+                    str_SaveData.Enabled = !str_State;
+                    str_RefreshRate.Enabled = !str_State;
                     break;
                 case 4: //优化CAN盒线程
-                    str_Transmission.Enabled = str_Sate;
-                    str_SaveData.Enabled = str_Sate;
-                    str_RefreshRate.Enabled = str_Sate;
+                    str_Transmission.Enabled = str_State;
+                    str_SaveData.Enabled = str_State;
+                    str_RefreshRate.Enabled = str_State;
                     break;
             }
         }
@@ -349,50 +349,50 @@ namespace TaltaVel
         /// <summary>
         /// 连接状态
         /// </summary>
-        private void ConnectState(bool str_Sate)
+        private void ConnectState(bool str_State)
         {
-           ts_Language.Enabled = str_Sate;
-            ts_System_Pass.Visible = str_Sate;
-            pan_Radar.Enabled = str_Sate;
-            txt_RIP.Enabled = str_Sate;
-            txt_RPort.Enabled = str_Sate;
-            cb_SerialNum.Enabled = str_Sate;
-            cb_Bate.Enabled = str_Sate;
-            cb_DataNum.Enabled = str_Sate;
-            cb_CHeckBit.Enabled = str_Sate;
-            cb_StopBit.Enabled = str_Sate;
-            cmb_BaudRate.Enabled = str_Sate;
+           ts_Language.Enabled = str_State;
+            ts_System_Pass.Visible = str_State;
+            pan_Radar.Enabled = str_State;
+            txt_RIP.Enabled = str_State;
+            txt_RPort.Enabled = str_State;
+            cb_SerialNum.Enabled = str_State;
+            cb_Bate.Enabled = str_State;
+            cb_DataNum.Enabled = str_State;
+            cb_CHeckBit.Enabled = str_State;
+            cb_StopBit.Enabled = str_State;
+            cmb_BaudRate.Enabled = str_State;
         }
 
         /// <summary>
         /// 数据采集的设置
         /// </summary>
-        private void SetCollection(bool str_Sate)
+        private void SetCollection(bool str_State)
         {
-            pan_Radar.Enabled = str_Sate;
-            pan_TCP.Enabled = str_Sate;
-            ts_Language.Enabled = str_Sate;
-            ts_Color.Enabled = str_Sate;
+            pan_Radar.Enabled = str_State;
+            pan_TCP.Enabled = str_State;
+            ts_Language.Enabled = str_State;
+            ts_Color.Enabled = str_State;
             // The main toolbar shows only while capture is running, which is the reverse of the
             // other controls.
-            ts_Main.Visible = !str_Sate;
-            but_TCP.Enabled = str_Sate;
-            ts_System.Enabled = str_Sate;
-            ts_Radar.Enabled = str_Sate;
-            ts_Search.Enabled = str_Sate;
-            ts_Upgrade.Enabled = str_Sate;
-            ts_Help.Enabled = str_Sate;
+            ts_Main.Visible = !str_State;
+            but_TCP.Enabled = str_State;
+            ts_System.Enabled = str_State;
+            ts_Radar.Enabled = str_State;
+            ts_Search.Enabled = str_State;
+            ts_Upgrade.Enabled = str_State;
+            ts_Help.Enabled = str_State;
         }
 
         /// <summary>
         /// 摄像头设置
         /// </summary>
-        private void SetCamer(bool str_Sate)
+        private void SetCamer(bool str_State)
         {
-            txt_IP.Enabled = str_Sate;
-            txt_Pass.Enabled = str_Sate;
-            txt_Name.Enabled = str_Sate;
-            cb_Manufacturer.Enabled = str_Sate;
+            txt_IP.Enabled = str_State;
+            txt_Pass.Enabled = str_State;
+            txt_Name.Enabled = str_State;
+            cb_Manufacturer.Enabled = str_State;
         }
         /// <summary>
         /// TCP连接
@@ -565,7 +565,7 @@ namespace TaltaVel
                 {
                     if (thr_RecvThread != null)
                     {
-                        b_Sate = false;
+                        b_State = false;
                         Can_Functionl.Close();
                         thr_RecvThread.Abort();
                     }
@@ -619,7 +619,7 @@ namespace TaltaVel
                     areaInfo.isFirst = true;
                     blindRange = 0;
                     blindFirstRead = true;
-                    b_Sate = true;
+                    b_State = true;
                     thr_RecvThread = new Thread(new ThreadStart(RadarDataReceived));
                     thr_RecvThread.IsBackground = true;
                     thr_RecvThread.Start();
@@ -642,9 +642,9 @@ namespace TaltaVel
 
         public void RadarDataReceived()
         {
-            // b_Sate is the only stop signal; closing the connection clears it before the thread
+            // b_State is the only stop signal; closing the connection clears it before the thread
             // is aborted. The 1 ms sleep keeps the loop from spinning a core.
-            while (b_Sate)
+            while (b_State)
             {
                 Thread.Sleep(1);
                 RadarEntrustmentListerFun();

@@ -297,7 +297,7 @@ namespace TaltaVel
             {
                 this.Cursor = Cursors.Arrow;//鼠标状态
                 Interface.RadarBlindForm radarBlindForm = new Interface.RadarBlindForm();
-                radarBlindForm.con_Sign = this.b_Sate;
+                radarBlindForm.con_Sign = this.b_State;
                 // When TCP or UDP is selected, neither branch runs and the dialog opens without a
                 // link type.
                 if (this.rb_CAN.Checked)
@@ -345,7 +345,7 @@ namespace TaltaVel
             {
                 this.Cursor = Cursors.Arrow;
                 Interface.RadarModeSetForm radarModeSetForm = new Interface.RadarModeSetForm();
-                radarModeSetForm.con_Sign = this.b_Sate;
+                radarModeSetForm.con_Sign = this.b_State;
                 if (this.rb_CAN.Checked)
                 {
                     Can_Functionl.str_BaudIndex = cmb_BaudRate.SelectedIndex.ToString();
@@ -390,7 +390,7 @@ namespace TaltaVel
                 this.Cursor = Cursors.Arrow;
                 // Unlike the blind and mode dialogs, this one opens without a model-to-link check.
                 Interface.RFOnOrOffForm rfOnOrOffForm = new Interface.RFOnOrOffForm();
-                rfOnOrOffForm.con_Sign = this.b_Sate;
+                rfOnOrOffForm.con_Sign = this.b_State;
                 if (this.rb_CAN.Checked)
                 {
                     Can_Functionl.str_BaudIndex = cmb_BaudRate.SelectedIndex.ToString();
@@ -418,7 +418,7 @@ namespace TaltaVel
             {
                 this.Cursor = Cursors.Arrow;
                 Interface.ProtocolSetForm protocolSetForm = new Interface.ProtocolSetForm();
-                protocolSetForm.con_Sign = this.b_Sate;
+                protocolSetForm.con_Sign = this.b_State;
                 if (this.rb_CAN.Checked)
                 {
                     Can_Functionl.str_BaudIndex = cmb_BaudRate.SelectedIndex.ToString();

@@ -44,7 +44,7 @@ namespace TaltaVel
         private static Point mouseOff;
         private static bool leftFlag;
         private PubClass.ModeType str_MyType;
-        private bool b_Sate = false;
+        private bool b_State = false;
         private string str_RadarName = string.Empty;
         private NsrRadar str_Radar = null;
 
@@ -363,7 +363,7 @@ namespace TaltaVel
             if (DialogResult.Yes.Equals(dr))
             {
                 //线程结束标识
-                b_Sate = false;
+                b_State = false;
                 // Clearing the list before stopping the threads means no stale targets remain if
                 // Close is cancelled later.
                 if (str_Llist.Count > 0 && str_Llist != null)

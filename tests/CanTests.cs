@@ -290,7 +290,7 @@ namespace TaltaVel.Tests
                     Assert.Equal(Error("Error70"), Ui.Message(() => Ui.Click(main, "but_CAN")));
                     Ui.Get<ComboBox>(main, "cb_Type").SelectedItem = "CAR28F";
                     Ui.Click(main, "rb_CAN");
-                    Linked(main, () => Assert.True(Ui.Get<bool>(main, "b_Sate")));
+                    Linked(main, () => Assert.True(Ui.Get<bool>(main, "b_State")));
                 }
             });
         }
@@ -363,7 +363,7 @@ namespace TaltaVel.Tests
             finally
             {
                 // By its handler: a dialog just closed may leave the window disabled a moment.
-                if (Ui.Get<bool>(form, "b_Sate"))
+                if (Ui.Get<bool>(form, "b_State"))
                     Ui.Call(form, "but_CAN_Click", null, EventArgs.Empty);
             }
         }

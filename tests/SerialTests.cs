@@ -238,7 +238,7 @@ namespace TaltaVel.Tests
         {
             using (MainForm main = OpenCom("MR72"))
             {
-                typeof(MainForm).GetField("b_Sate", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(main, true);
+                typeof(MainForm).GetField("b_State", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(main, true);
                 void Refuses<T>(string handler, params string[] buttons) where T : Form
                 {
                     Ui.Dialog<T>(main, handler, f => Assert.All(buttons, b => Assert.Equal(Ui.Text("ErrorInfo", "Error43"), Ui.Message(() => Ui.Click(f, b)))));
