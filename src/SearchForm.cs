@@ -15,7 +15,7 @@ namespace TaltaVel
 {
     public partial class SearchForm : Form
     {
-        private NsrRadar str_sRadars;
+        private NsrRadar str_sRadar;
         private ConcurrentDictionary<string, NsrRadarCls> str_radars;
         private string vers = "Default";
         public string str_Port = string.Empty;
@@ -234,16 +234,16 @@ namespace TaltaVel
                     default:
                         // If no connection object comes back, nothing is shown, but the list is
                         // still cleared and the search restarted.
-                        str_sRadars = PubClass.ReturnConn(PubClass.ModeType.TCP, str_CurrentIP, "50000");
-                        if (str_sRadars != null)
+                        str_sRadar = PubClass.ReturnConn(PubClass.ModeType.TCP, str_CurrentIP, "50000");
+                        if (str_sRadar != null)
                         {
-                            if (!str_sRadars.Online)
+                            if (!str_sRadar.Online)
                             {
                                 MessageBox.Show(MultiLanguage.LanguageText("ErrorInfo", "Error18"), MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return;
                             }
 
-                            if (str_sRadars.SetIpAddress(IPAddress.Parse(txt_IP.Text), IPAddress.Parse(txt_Subnet.Text), IPAddress.Parse(txt_Gateway.Text)))
+                            if (str_sRadar.SetIpAddress(IPAddress.Parse(txt_IP.Text), IPAddress.Parse(txt_Subnet.Text), IPAddress.Parse(txt_Gateway.Text)))
                             {
                                 MessageBox.Show(MultiLanguage.LanguageText("ErrorInfo", "Error15"), MultiLanguage.LanguageText("CurrencyInfo", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }
@@ -339,8 +339,8 @@ namespace TaltaVel
                     if (!string.IsNullOrEmpty(txt_IP.Text.Trim()))
                         str_RadarIP = txt_IP.Text.Trim();
                 // The SDK connection opened by the update path is closed before the form clears.
-                if (str_sRadars != null)
-                    str_sRadars.DisConnect();
+                if (str_sRadar != null)
+                    str_sRadar.DisConnect();
                 ClearData();
                 this.Close();
             }
