@@ -54,11 +54,11 @@ namespace TaltaVel
 				if (string.Compare("NSR-Series", tar.RadarType, false) == 0)
 				{
 					string typeCode = tar.Type.ToString();
-					if (!(typeCode == "1"))
+					if (typeCode != "1")
 					{
-						if (!(typeCode == "2"))
+						if (typeCode != "2")
 						{
-							if (!(typeCode == "3"))
+							if (typeCode != "3")
 							{
 								typeText = "Type= " + tar.Type.ToString() + " ";
 							}
@@ -156,11 +156,11 @@ namespace TaltaVel
 				if (string.Compare("NSR-Series", tar.RadarType, false) == 0)
 				{
 					string typeCode = tar.Type.ToString();
-					if (!(typeCode == "1"))
+					if (typeCode != "1")
 					{
-						if (!(typeCode == "2"))
+						if (typeCode != "2")
 						{
-							if (!(typeCode == "3"))
+							if (typeCode != "3")
 							{
 								typeText = "Type= " + tar.Type.ToString() + " ";
 							}
