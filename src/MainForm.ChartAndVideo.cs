@@ -40,9 +40,9 @@ namespace TaltaVel
                     // opened for appending, so two batches saved within the same second go into
                     // one file instead of overwriting each other.
                     string filePath = ConfigXML.GetKeyString("FileRoute", "C:\\SYRAVAN_Data\\") + @"\" + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss") + ".txt";
-                    // Copy the oldest recordsPerFile records and drop them from the queue once they are
-                    // written, so records arriving later stay queued for the next tick. If the write
-                    // below fails, the batch stays queued for the next tick.
+                    // Copy the oldest recordsPerFile records and drop them from the queue once they
+                    // are written, so records arriving later stay queued for the next tick. If the
+                    // write below fails, the batch stays queued for the next tick.
                     List<TargetInfo.RadarTargetInfoStruct> batch = this.str_Llist.GetRange(0, recordsPerFile);
                     using (StreamWriter writer = new StreamWriter(filePath, true, Encoding.UTF8))
                     {
@@ -60,15 +60,15 @@ namespace TaltaVel
                                     // Numeric fields are formatted to two decimals with the
                                     // current culture, so the decimal separator follows the
                                     // machine's regional settings.
-                                    writer.Write(string.Format("Time:{0};Type:{1};IP:{2};X:{3};Y:{4};V:{5} m/s;A:{6} °;R:{7} m;", new object[] { info.SaveTime, info.RadarType, info.RadarAdd, info.XAxis.ToString("f2"), info.YAxis.ToString("f2"), info.Velocity.ToString("f2"), info.Angle.ToString("f2"), info.Range.ToString("f2") }) + "\r\n");
+                                    writer.Write(string.Format("Time:{0};Type:{1};IP:{2};X:{3};Y:{4};V:{5} m/s;A:{6} °;R:{7} m;", info.SaveTime, info.RadarType, info.RadarAdd, info.XAxis.ToString("f2"), info.YAxis.ToString("f2"), info.Velocity.ToString("f2"), info.Angle.ToString("f2"), info.Range.ToString("f2")) + "\r\n");
                                     break;
 
                                 case PubClass.ModeType.CAN:
-                                    writer.Write(string.Format("Time:{0};Type:{1};RCS:{2};X:{3};Y:{4};V:{5} m/s;A:{6} °;R:{7} m;", new object[] { info.SaveTime, info.RadarType, info.RCS, info.XAxis.ToString("f2"), info.YAxis.ToString("f2"), info.Velocity.ToString("f2"), info.Angle.ToString("f2"), info.Range.ToString("f2") }) + "\r\n");
+                                    writer.Write(string.Format("Time:{0};Type:{1};RCS:{2};X:{3};Y:{4};V:{5} m/s;A:{6} °;R:{7} m;", info.SaveTime, info.RadarType, info.RCS, info.XAxis.ToString("f2"), info.YAxis.ToString("f2"), info.Velocity.ToString("f2"), info.Angle.ToString("f2"), info.Range.ToString("f2")) + "\r\n");
                                     break;
 
                                 case PubClass.ModeType.COM:
-                                    writer.Write(string.Format("Time:{0};Type:{1};X:{2};Y:{3};V:{4} m/s;A:{5} °;R:{6} m;", new object[] { info.SaveTime, info.RadarType, info.XAxis.ToString("f2"), info.YAxis.ToString("f2"), info.Velocity.ToString("f2"), info.Angle.ToString("f2"), info.Range.ToString("f2") }) + "\r\n");
+                                    writer.Write(string.Format("Time:{0};Type:{1};X:{2};Y:{3};V:{4} m/s;A:{5} °;R:{6} m;", info.SaveTime, info.RadarType, info.XAxis.ToString("f2"), info.YAxis.ToString("f2"), info.Velocity.ToString("f2"), info.Angle.ToString("f2"), info.Range.ToString("f2")) + "\r\n");
                                     break;
                             }
                         }
